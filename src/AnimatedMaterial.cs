@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Component attached to a GameObject; its Start and Update hooks are left empty.
+/// </summary>
+public class AnimatedMaterial : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+        
+	}
+}

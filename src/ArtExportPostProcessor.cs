@@ -1,0 +1,9 @@
+using P31RestKit;
+using UnityEngine;
+
+/// <summary>
+/// Holds no members, so it adds no behaviour to the project.
+/// </summary>
+public class ArtExportPostProcessor
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Holder for shared maths helpers.
+/// </summary>
+public class MathUtils
+{	
+}

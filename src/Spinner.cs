@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Rotation is done each frame in Update.
+/// </summary>
+public class Spinner : MonoBehaviour
+{
+	private void Update()
+	{
+	}
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class UIButtonGO : MonoBehaviour, IUI
+{
+	private bool _IsCreated = false;
+
+    /// <summary>
+    /// Sprite names for the up and down states. They are empty until assigned.
+    /// </summary>
+    public string BtnUp = "";
+	public string BtnDown = "";
+    /// <summary>
+    /// "None" plays no sound on touch up.
+    /// </summary>
+    public string m_TouchUpSFX = "None";
+    public float m_SFXVolume;
+	
+	//set to -1 for auto
+	public int pixelsExtruded = -1;
+
+    UITouchableGO _Touchable = null;
+	
+	/// <summary>
+	/// Tracks the last highlight state so the colour is only updated when it changes.
+	/// </summary>
+	bool highlighted = false;
+
+	protected void Start()
+	{
+	}
+	
+    public void Create()
+    {
+    }
+
+    public void OnDestroy()
+    {
+    }
+
+	void Update()
+	{
+	}
+
+	private void UpdateColor()
+	{
+	}
+
+	private void OnButtonTouchUp(UIButton obj)
+	{
+	}
+}

@@ -1,0 +1,105 @@
+using System.Collections;
+using UnityEngine;
+using Zenmetor.Localization;
+
+/// <summary>
+/// Base for in-game screens, adding fades of the master alpha spread over frames.
+/// </summary>
+public class UIIngameSubscreen : UISubscreen
+{
+    /// <summary>
+    /// The fade lengths are in seconds; each one becomes a frame count using the delta time at the
+    /// moment it starts.
+    /// </summary>
+    private float fadeOutSec = 0.64f;
+    private float fadeInSec = 0.67f;
+    private float minFade = 0.25f;
+
+    #region Public Methods
+
+    public void SetMasterAlpha(float alpha)
+    {
+    }
+
+    #endregion // Public Methods
+
+    #region Private Methods
+
+    IEnumerator FadeOut_coroutine()
+    {
+        // At 60 fps, 0.64 / 0.0167 gives about 38 frames, so alpha steps from 1 down to 0 over 39
+        // frames.
+        int maxFrame = (int)(fadeOutSec / Time.deltaTime);
+        int frame = maxFrame;
+
+        // The >= test includes frame 0, so the last value set is exactly 0.
+        while (frame >= 0)
+        {
+            SetMasterAlpha(frame / (float)maxFrame);
+            frame--;
+            yield return 0;
+        }
+        yield break;
+    }
+
+    IEnumerator FadeIn_coroutine()
+    {
+        // At 60 fps, 0.67 s gives about 40 frames.
+        int maxFrame = (int)(fadeInSec / Time.deltaTime);
+        int frame = 0;
+
+        // The <= test includes maxFrame, so the last value set is exactly 1.
+        while (frame <= maxFrame)
+        {
+            SetMasterAlpha(frame / (float)maxFrame);
+            frame++;
+            yield return 0;
+        }
+        yield break;
+    }
+
+    /// <summary>
+    /// Fades only downward to targetValue; if the alpha is already at or below it, nothing happens.
+    /// </summary>
+    IEnumerator FadeOutTO_coroutine(float targetValue)
+    {
+        float target = targetValue;
+        if (_masterAlpha > target)
+        {
+            float delta = _masterAlpha - target;
+            int maxFrame = (int)(fadeOutSec / Time.deltaTime);
+            int frame = maxFrame;
+
+            while (frame > 0)
+            {
+                SetMasterAlpha(target + (delta * ((float)frame / (float)maxFrame)));
+                frame--;
+                yield return 0;
+            }
+        }
+        yield break;
+    }
+
+    /// <summary>
+    /// Runs only when the alpha is below targetValue, and steps over maxFrame frames.
+    /// </summary>
+    IEnumerator FadeInFrom_coroutine(float targetValue)
+    {
+        float target = targetValue;
+        if (_masterAlpha < target)
+        {
+            float delta = target - _masterAlpha;
+            int maxFrame = (int)(fadeInSec / Time.deltaTime);
+            int frame = 0;
+
+            while (frame < maxFrame)
+            {
+                SetMasterAlpha(target - (delta * ((float)frame / (float)maxFrame)));
+                frame++;
+                yield return 0;
+            }
+        }
+        yield break;
+    }
+    #endregion // Private Methods
+}

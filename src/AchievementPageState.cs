@@ -25,4 +25,9 @@ public class AchievementPageState : GameState
     public static void PopMe(ITouchable sender)
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

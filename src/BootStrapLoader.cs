@@ -13,5 +13,6 @@ public class BootStrapLoader : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		MainMenuState.PushMe(null);
 	}
 }

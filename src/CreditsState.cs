@@ -49,4 +49,9 @@ public class CreditsState : GameState
     public void OnLoad(GameObject obj)
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

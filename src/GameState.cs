@@ -63,6 +63,37 @@ public abstract class GameState : MonoBehaviour
 	
 	public eGameStateStatus gameStateStatus;
 	
+	private static GameObject s_InvisibleObjectContainer = null;
+	
+	/// <summary>
+	/// The main camera's object; screens that overlay the game are put under it.
+	/// </summary>
+	protected GameObject m_MainCamera
+	{
+		get { return Camera.main.gameObject; }
+	}
+	
+	/// <summary>
+	/// Holds what must not show behind a screen such as the store.
+	/// </summary>
+	protected GameObject invisibleObjectContainer
+	{
+		get
+		{
+			if (s_InvisibleObjectContainer == null)
+				s_InvisibleObjectContainer = new GameObject("InvisibleObjectContainer");
+			return s_InvisibleObjectContainer;
+		}
+	}
+	
+	/// <summary>
+	/// Shows or hides the main menu's subscreen panels.
+	/// </summary>
+	protected void ShowPanels(bool show)
+	{
+		MainMenuState.SetPanelsActive(show);
+	}
+	
 	public virtual void Awake () {
 		
 	}

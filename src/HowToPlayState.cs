@@ -134,4 +134,9 @@ public class HowToPlayState : GameState
     public void UpdateUIScreen()
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

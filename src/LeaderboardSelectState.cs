@@ -61,4 +61,9 @@ public class LeaderboardSelectState : GameState
     public static void onBtnClicked(ITouchable sender)
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

@@ -56,4 +56,9 @@ public class LeaderboardState : GameState
     public static void OnRefreshBtn(ITouchable sender)
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

@@ -49,6 +49,7 @@ public class LvlCompleteState : GameState
     // ------------------------------------------------
     public static void PopMe(ITouchable sender)
     {
+        StateMachine.Instance.PopState();
     }
 
     // ------------------------------------------------
@@ -117,4 +118,9 @@ public class LvlCompleteState : GameState
     private static void ShowLeaderboard()
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

@@ -93,4 +93,9 @@ public class LvlSelectState : GameState
     public static void OnTouchBack(ITouchable sender)
     {
     }
+
+    public override YieldInstruction OnAdd() { return null; }
+    public override YieldInstruction OnRemove() { Destroy(); return null; }
+    public override YieldInstruction OnSuspend() { return null; }
+    public override YieldInstruction OnResume() { return null; }
 }

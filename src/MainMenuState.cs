@@ -95,6 +95,7 @@ public partial class MainMenuState : GameState
 		base.Awake();
 		
 		instance = this;
+		m_MainMenuRoot = gameObject;
 
 		m_StateUIToolkitLoader = gameObject.AddComponent<UIToolKitLoader>();
 		m_StateUIToolkitLoader.loadToolKitAsynch(GameConfig.UITOOLKIT_MENU_RESOURCE_PATH, false, onResourceLoad);
@@ -188,28 +189,31 @@ public partial class MainMenuState : GameState
 
 	private void AllSubscreenLoaded()
 	{
+		if (m_Subscreens == null || !System.Array.TrueForAll(m_Subscreens, s => s != null))
+			return;
+		m_SubscreensLoaded = true;
+		InitSpin();
 		Debug.Log("[INCOMPLETE] main menu hide loading screen");
 	}
 	
 	/// <summary>
-	/// While skipUpdate is set, nothing below runs, including the reset of touch state when fingers
-	/// lift.
+	/// While skipUpdate is set, touches are not read; the spin goes on and clears it once it has
+	/// settled.
 	/// </summary>
 	private void Update()
 	{
 		using(PerfSample.Start("MainMenuState.Update"))
 		{
-			if (skipUpdate)
-				return;
-			
-			if(Input.touchCount == 1)
+			if(Input.touchCount == 1 && !skipUpdate)
 			{	
 				//swipe
 				UpdateMove();
 			}
 		
-			if (spinLayout) {
+			if (spinLayout && m_SubscreensLoaded) {
 				UpdateSpin();
+				SubscreenFrustumCulling();
+				UpdateTransformInChildren();
 			}
 	
 			// With no finger down, drag state is cleared so the next touch starts fresh.
@@ -632,7 +636,7 @@ public partial class MainMenuState : GameState
 		
 		// Go to the user account screen
 		RBGamePlayCOMMON.LoadData();
-		MyAccountsState.PushMe (null);
+		UserPageState.PushMe (null);
 	}
 	
 	public static void GotoGameCenter(ITouchable sender)
@@ -716,6 +720,7 @@ public partial class MainMenuState : GameState
 		IAPPurchaseManager.Instance.Initialize(Application.platform == RuntimePlatform.Android ? 
 			IAPStore.GooglePlay : IAPStore.iTunes, true);
 		LoadManager.Instance.StartCoroutine(onLoadMainMenuRootChild(obj));
+		OnLoadMainMenuRoot(obj);
 		yield break;
 	}
 	

@@ -28,6 +28,12 @@ public class NewsFeedState : GameState
 	private bool imageLoaded = false;
 	
 	
+	public override void Awake()
+	{
+		base.Awake();
+		_instance = this;
+	}
+	
 	//
 	// Interface
 	//
@@ -72,4 +78,9 @@ public class NewsFeedState : GameState
 	{
 		StateMachine.Instance.PopState();
 	}
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Pause overlay state. The menu prefab is parented to the main camera.
@@ -40,6 +41,7 @@ public class PauseState : GameState
 	public override void Awake()
 	{
 		base.Awake();
+		instance = this;
 		
 		Debug.Log("www WSW Checking Call 6.");
 		// Panels are hidden before the pause menu prefab is created.
@@ -47,6 +49,7 @@ public class PauseState : GameState
 		
 		obj = (GameObject)GameObject.Instantiate(Resources.Load("MainMenuPauseMenu", typeof(GameObject)));
 		obj.name = "PauseMenu";
+		_PauseMenu = obj;
 		obj.transform.parent = m_MainCamera.transform;
         // Started by name, so the string must match a coroutine method in this class exactly.
         StartCoroutine("onLoadPauseMenu", obj);
@@ -64,6 +67,19 @@ public class PauseState : GameState
 			Debug.Log("Error - the pause scren was not loaded correctly");
 			return;
 		}
+	}
+	
+	IEnumerator onLoadPauseMenu(GameObject obj)
+	{
+		OnLoadPauseMenu(obj);
+		yield break;
+	}
+	
+	/// <summary>
+	/// Puts back what the pause changed; the pause leaves the sound as it was.
+	/// </summary>
+	private void _RestoreSound()
+	{
 	}
 	
 	public void attachFullscreenShade()
@@ -128,4 +144,9 @@ public class PauseState : GameState
 	}
 	
 	#endregion
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { Destroy(); return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

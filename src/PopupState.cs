@@ -18,10 +18,18 @@ public partial class PopupState : GameState
 	public override void Awake()
 	{
 		base.Awake();
+		instance = this;
+		
+		obj = (GameObject)GameObject.Instantiate(Resources.Load("MainMenuPopupMenu", typeof(GameObject)));
+		obj.name = "PopupMenu";
+		obj.transform.parent = m_MainCamera.transform;
+		_PopupMenu = obj;
+		StartCoroutine(onLoadPopupMenu(obj));
 	}
 	
 	public override void OnDestroy() {
 		base.OnDestroy();
+		Destroy(_PopupMenu);
 	}
 	
 	public void OnLoadPopupMenu(GameObject obj) {
@@ -45,9 +53,11 @@ public partial class PopupState : GameState
 	/// Empty by default; popup variants override these to handle the two buttons.
 	/// </summary>
 	public virtual void onTouchButton1(UIButton sender) {
+		Answer(m_OnYes);
 	}
 	
 	public virtual void onTouchButton2(UIButton sender) {
+		Answer(m_OnNo);
 	}
 	
 	// callbacks
@@ -78,4 +88,9 @@ public partial class PopupState : GameState
 	public static void CreateAndPushDialog(string title, string text, bool lightTheme, Action onYes = null, Action onNo = null) {
 		LoadManager.Instance.StartCoroutine(PopupStateConfirm(title, text, lightTheme, onYes, onNo));
 	}
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

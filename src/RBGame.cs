@@ -157,6 +157,26 @@ public abstract class RBGame : MonoBehaviour, IScoreWatcher
     }
 
     // ----------------------------------------------------
+    /// <summary>
+    /// The medals the saved best score reaches: bronze, silver and gold are a star each.
+    /// </summary>
+    public int GetTotalStarsUnlocked()
+    {
+        int best = PlayerPrefs.GetInt(GetGameName() + "_BestScore");
+        return (best >= bronzeMinScore ? 1 : 0) + (best >= silverMinScore ? 1 : 0) + (best >= goldMinScore ? 1 : 0);
+    }
+
+    public int GetCurrentRank()
+    {
+        return PlayerPrefs.GetInt("highScoreRanking");
+    }
+
+    public int GetTimeBonusPoints()
+    {
+        return PlayerPrefs.GetInt(GetGameName() + "_TimeBonus");
+    }
+
+    // ----------------------------------------------------
     public void Pause()
     {
     }

@@ -323,4 +323,8 @@ public class RBStateBasedGame : RBGame
     protected override void OnUpdate()
     {
     }
+
+    // ----------------------------------------------------
+    public override string GetGameName() { return GetType().Name; }
+    public override string GetLevelName() { return levelOverride; }
 }

@@ -142,6 +142,11 @@ public class RSSNewsFeed : UIAccessors
 	/// </summary>
 	public static RSS m_RSS = null;
 
+	/// <summary>
+	/// The main menu's root the bar is shown under; null while a game runs.
+	/// </summary>
+	public static GameObject m_MainMenuRoot = null;
+
 	public void ToggleBar(UIButton sender)
 	{
 	}

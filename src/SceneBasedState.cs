@@ -71,4 +71,9 @@ public class SceneBasedState : GameState
 	protected virtual void DestroyMainCamera()
 	{
 	}
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

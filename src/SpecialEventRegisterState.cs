@@ -256,4 +256,9 @@ public partial class SpecialEventRegisterState : GameState
 			return;
 		}
 	}
+
+	public override YieldInstruction OnAdd() { OnLoad(gameObject); return null; }
+	public override YieldInstruction OnRemove() { Destroy(); return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

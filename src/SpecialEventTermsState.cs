@@ -134,4 +134,9 @@ public class SpecialEventTermsState : GameState
 			return;
 		}
 	}
+
+	public override YieldInstruction OnAdd() { OnLoad(gameObject); return null; }
+	public override YieldInstruction OnRemove() { Destroy(); return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Store purchase state
@@ -24,6 +25,8 @@ public class StorePurchaseState : GameState
 	public override void Awake()
 	{
 		base.Awake();
+		instance = this;
+		ListenToStore(true);
 		
 		// Hidden while the store dialog is up; Destroy shows the container again.
 		invisibleObjectContainer.SetActive(false);
@@ -32,12 +35,14 @@ public class StorePurchaseState : GameState
 		
 		obj = (GameObject)GameObject.Instantiate(Resources.Load("MainMenuStorePurchaseMenu", typeof(GameObject)));
 		obj.name = "StorePurchaseMenu";
+		_storePurchaseMenu = obj;
 		obj.transform.parent = m_MainCamera.transform;
         StartCoroutine("onLoadStorePurchaseMenu", obj);
 	}
 	
 	public override void OnDestroy() {
 		base.OnDestroy();
+		ListenToStore(false);
 	}
 	
 	public void OnLoadStorePurchaseMenu(GameObject obj) {
@@ -49,6 +54,17 @@ public class StorePurchaseState : GameState
 			return;
 		}
 	}
+	IEnumerator onLoadStorePurchaseMenu(GameObject obj)
+	{
+		OnLoadStorePurchaseMenu(obj);
+		if (_storePurchaseScreen != null)
+		{
+			_storePurchaseScreen.onInitDone += afterInit;
+			_storePurchaseScreen.InitCoroutine(false);
+		}
+		yield break;
+	}
+	
 	/// <summary>
 	/// Requires purchaseID to be set before the screen initialises, since the title is looked up
 	/// from it.
@@ -100,6 +116,19 @@ public class StorePurchaseState : GameState
 	public static void PopMe(ITouchable sender)
 	{
 		StateMachine.Instance.PopState();
+	}
+	
+	/// <summary>
+	/// The store's events reach the handlers below while the store state is open.
+	/// </summary>
+	private static void ListenToStore(bool listen)
+	{
+		RBPlatformIAP.fireTransactionBuying = listen ? RBPlatformIAP_fireTransactionBuying : (System.Action)null;
+		RBPlatformIAP.fireTransactionCancelled = listen ? RBPlatformIAP_fireTransactionCancelled : (System.Action)null;
+		RBPlatformIAP.fireTransactionComplete = listen ? RBPlatformIAP_fireTransactionComplete : (System.Action)null;
+		RBPlatformIAP.fireTransactionUnlockFailed = listen ? RBPlatformIAP_fireTransactionUnlockFailed : (System.Action<string>)null;
+		RBPlatformIAP.fireRestoringPurchases = listen ? RBPlatformIAP_fireRestoringPurchases : (System.Action)null;
+		RBPlatformIAP.fireProductsUpdated = listen ? RBPlatformIAP_fireProductsUpdated : (System.Action)null;
 	}
 	
 	// platform methods
@@ -159,4 +188,9 @@ public class StorePurchaseState : GameState
 		Debug.Log("<color=cyan>In-App Purchases Loaded: " + (int)Time.timeSinceLevelLoad % 60 + "</color>");
 	}
 	
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { Destroy(); return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

@@ -22,7 +22,7 @@ public class TalkingHeadState : GameState
 // getters/setters
 	public static RBGame Game 
 	{
-		set {game = value;}
+		set {game = value; gameScoremanager = value.GetComponent<ScoreManager>();}
 	}
 	
 public enum Context
@@ -203,7 +203,7 @@ public enum Context
 		_uiScreen.hideAllAchievementPanels();
 		// Pops first, then loads the achievements state in place of the dialog.
 		StateMachine.Instance.PopState(); // for now, to get the achievement screen loaded w/the toolkit
-		StateMachine.Instance.LoadState(AchievementsSubScreenState.Instance);
+		StateMachine.Instance.LoadState(new AchievementPageState());
 		
 	}
 	
@@ -270,4 +270,9 @@ public enum Context
 	{
 		
 	}
+
+	public override YieldInstruction OnAdd() { LoadToolkits(); return null; }
+	public override YieldInstruction OnRemove() { Destroy(); return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

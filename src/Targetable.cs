@@ -104,4 +104,14 @@ public class Targetable : RBObject, ITargetable
 	public void NotifyBadAim()
 	{
 	}
+
+	public int GetID() { return m_ID; }
+	public bool TimingGauge() { return _maxTime > _minTime; }
+	public bool AllowedTarget() { return _enable; }
+	public float GetMaxBend() { return _bendDistance; }
+	public float GetLayer() { return -1; }
+	public bool WithinHitbox(Ray ray) { return false; }
+	public bool WithinTime(float time) { return time >= _minTime && time <= _maxTime; }
+	public float TimeError(float time) { return time < _minTime ? _minTime - time : Mathf.Max(0, time - _maxTime); }
+	public GameObject GetGameObject() { return gameObject; }
 }

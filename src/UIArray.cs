@@ -20,6 +20,22 @@ public class UIArray: MonoBehaviour {
 	
 	public bool arrayInited = false;
 	
+	/// <summary>
+	/// Raised with the view's subscreen each time Make has initialised an array.
+	/// </summary>
+	public static event System.Action<UISubscreen> OnLoadDone;
+	
+	/// <summary>
+	/// Finds the array at path under the named view, initialises it and raises OnLoadDone.
+	/// </summary>
+	public static void Make(string viewName, string path)
+	{
+		GameObject view = GameObject.Find(viewName);
+		view.transform.Find(path).GetComponent<UIArray>().InitArray();
+		if (OnLoadDone != null)
+			OnLoadDone(view.GetComponent<UISubscreen>());
+	}
+	
     void Awake()
     {
     }
@@ -30,6 +46,7 @@ public class UIArray: MonoBehaviour {
 		
 	public void InitArray()
 	{
+		arrayInited = true;
 	}
 	
 	public void Reset()

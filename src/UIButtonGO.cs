@@ -3,6 +3,7 @@ using UnityEngine;
 public class UIButtonGO : MonoBehaviour, IUI
 {
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 
     /// <summary>
     /// Sprite names for the up and down states. They are empty until assigned.
@@ -39,6 +40,23 @@ public class UIButtonGO : MonoBehaviour, IUI
 
 	void Update()
 	{
+	}
+
+	/// <summary>
+	/// The button's message text is drawn in the given font.
+	/// </summary>
+	public void DefineMessageTextDisplay(string fontID)
+	{
+		GetComponentInChildren<UITextGO>().fontID = fontID;
+	}
+
+	/// <summary>
+	/// Puts the quick comet on the button, once.
+	/// </summary>
+	public void attachEndGameQuickComet()
+	{
+		if (transform.Find("QuickComet") == null)
+			new GameObject("QuickComet").transform.parent = transform;
 	}
 
 	private void UpdateColor()

@@ -15,10 +15,21 @@ public class UIIngameSubscreen : UISubscreen
     private float fadeInSec = 0.67f;
     private float minFade = 0.25f;
 
+    protected float _masterAlpha = 1f;
+
     #region Public Methods
 
     public void SetMasterAlpha(float alpha)
     {
+        _masterAlpha = alpha;
+    }
+
+    /// <summary>
+    /// Starts the fade out (true) or the fade in (false).
+    /// </summary>
+    public void SetTransitionFade(bool fadeOut)
+    {
+        StartCoroutine(fadeOut ? FadeOut_coroutine() : FadeIn_coroutine());
     }
 
     #endregion // Public Methods

@@ -20,10 +20,15 @@ public class UIPopupScreen : UIIngameSubscreen
 
     public void SetTheme(bool lightTheme)
     {
+        isLightTheme = lightTheme;
     }
 
     public void SetTexts(string title, string text, string btn1, string btn2)
     {
+        UIGO<UITextGO>("Title").text = title;
+        UIGO<UITextGO>("Text").text = text;
+        UIGO<UITextGO>("Button1").text = btn1;
+        UIGO<UITextGO>("Button2").text = btn2;
     }
 
     public void AdjustText()

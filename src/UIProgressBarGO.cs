@@ -3,6 +3,7 @@ using UnityEngine;
 public class UIProgressBarGO : MonoBehaviour, IUI
 {
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 	
     public string filename;
 	/// <summary>

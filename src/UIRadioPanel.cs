@@ -3,6 +3,7 @@ using UnityEngine;
 public class UIRadioPanel: MonoBehaviour, IUI
 {
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 
 	public UIToggleButtonGO[] radioBtns;
 	/// <summary>

@@ -14,6 +14,22 @@ public class UISpecialEventTermsScreen : UIIngameSubscreen
     public void Update(){
     }
 
+    public bool UserAcceptsTerms { get; private set; }
+
+    /// <summary>
+    /// The next button answers only while the terms are accepted.
+    /// </summary>
+    public void GoNextBtnStateBasedOnUserAccept(bool userAccepts)
+    {
+        UserAcceptsTerms = userAccepts;
+        UIGO<UIButtonGO>("NextBtn").enabled = userAccepts;
+    }
+
+    public void showErrorMessage()
+    {
+        UIGO("ErrorMessage").SetActive(true);
+    }
+
     static void AgreeCheckBoxToggled(UIToggleButton sender, bool selected)
 	{
 	}

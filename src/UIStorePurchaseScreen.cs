@@ -19,6 +19,12 @@ public class UIStorePurchaseScreen : UIIngameSubscreen
 	
 	public void UpdateTitle(string title)
 	{
+		UIGO<UITextGO>("Title").text = title;
+	}
+
+	public void setStorePurchaseTitle(string title)
+	{
+		UpdateTitle(title);
 	}
 
 	public void UpdateImg(string imgName)

@@ -27,6 +27,50 @@ public class UISubscreen : UIAccessors
     }
 
     public void InitCoroutine(bool lateInit){
+        initInProgress = true;
+        StartCoroutine(InitDone(lateInit));
+    }
+
+    /// <summary>
+    /// Init is done at once, or a frame later for a late init; onInitDone is raised then.
+    /// </summary>
+    System.Collections.IEnumerator InitDone(bool lateInit){
+        if (lateInit)
+            yield return null;
+        initInProgress = false;
+        _IsInited = true;
+        if (onInitDone != null)
+            onInitDone(this);
+        if (disableOnInitDone)
+            gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// The screen's view: the object the screen sits on.
+    /// </summary>
+    protected Transform _UIView { get { return transform; } }
+
+    public Transform GetUIView(){
+        return _UIView;
+    }
+
+    /// <summary>
+    /// The size of the screen's panel (a unit quad scaled to it).
+    /// </summary>
+    public Vector3 GetSize(){
+        return transform.localScale;
+    }
+
+    /// <summary>
+    /// Gives the screen the collider that touches hit.
+    /// </summary>
+    public void InitColliders(){
+        if (GetComponent<Collider>() == null)
+            gameObject.AddComponent<BoxCollider>();
+    }
+
+    public void LateInit(){
+        InitCoroutine(true);
     }
 #endregion // Public Methods
 }

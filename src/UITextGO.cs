@@ -4,6 +4,7 @@ using MiniJSON;
 public class UITextGO : MonoBehaviour, IUI 
 {
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 
     public string fontID;
 	

@@ -3,6 +3,7 @@ using UnityEngine;
 public class UITextureGO : MonoBehaviour, IUI {
 	
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 	
     public string filename;
 	
@@ -29,7 +30,21 @@ public class UITextureGO : MonoBehaviour, IUI {
 	
     public void Create()
     {
+		_IsCreated = true;
     }
+
+	public bool IsLoaded()
+	{
+		return _IsCreated;
+	}
+
+	/// <summary>
+	/// Sizes the texture's quad to w by h.
+	/// </summary>
+	public void setSize(float w, float h)
+	{
+		transform.localScale = new Vector3(w, h, transform.localScale.z);
+	}
 
     public void setImage(string name)
     {

@@ -3,6 +3,7 @@ using UnityEngine;
 public class UIToggleButtonGO : MonoBehaviour, IUI
 {
 	private bool _IsCreated = false;
+	public bool IsCreated { get { return _IsCreated; } }
 	
     public string btnUpChecked;
     public string btnUpUnchecked;

@@ -12,6 +12,12 @@ public class UserPageState : GameState
 	private static UserPageState _instance = null;
 	private UIUserAccount _userScreen;
 
+	public override void Awake()
+	{
+		base.Awake();
+		_instance = this;
+	}
+
 	#region Private Methods
 
 	public void ShowMoreGamesPopup(UISubscreen popupSubscreen)
@@ -58,11 +64,18 @@ public class UserPageState : GameState
 	
 	public static void PushMe(ITouchable sender)
 	{
+		if ( _instance == null )
+		{
+			StateMachine.Instance.LoadState(new UserPageState());
+			return;
+		}
+		StateMachine.Instance.PushState(_instance);
 	}
 	
 	// this will pop the facebook user account screen
 	public static void PopMe(ITouchable sender)
 	{
+		StateMachine.Instance.PopState();
 	}
 
 	static void OpenFacebook()
@@ -95,4 +108,9 @@ public class UserPageState : GameState
 		yield break;
 	}
 	
+
+	public override YieldInstruction OnAdd() { return null; }
+	public override YieldInstruction OnRemove() { return null; }
+	public override YieldInstruction OnSuspend() { return null; }
+	public override YieldInstruction OnResume() { return null; }
 }

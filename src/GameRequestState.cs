@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Loads the in-game view of a game request and hands it to onResourceLoad.
+/// </summary>
+public class GameRequestState : SceneBasedState
+{
+	private static RBGamePlayCOMMON.GameRequest m_Request = null;
+
+	public static RBGamePlayCOMMON.GameRequest Request
+	{
+		get { return m_Request; }
+	}
+
+	public GameRequestState(RBGamePlayCOMMON.GameRequest request)
+	{
+		m_Request = request;
+	}
+
+	private GameRequestState()
+	{
+	}
+
+	public override YieldInstruction OnAdd()
+	{
+		onResourceLoad((GameObject)Resources.Load(m_Request.view, typeof(GameObject)));
+		return null;
+	}
+
+	/// <summary>
+	/// Shows the level-select map.
+	/// </summary>
+	public static void GotoMap()
+	{
+		StateMachine.Instance.LoadState(new LvlSelectState());
+	}
+}

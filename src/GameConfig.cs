@@ -20,13 +20,16 @@ public static class GameConfig
 	private static GameObject m_GameMode = null;
 
 	/// <summary>
-	/// Replaces the game mode object with one named after the mode; null clears it.
+	/// Replaces the game mode object with one named after the mode, which outlives scene loads;
+	/// null clears it.
 	/// </summary>
 	public static void SetGameMode(string mode)
 	{
 		if (m_GameMode != null)
 			Object.Destroy(m_GameMode);
 		m_GameMode = mode == null ? null : new GameObject(mode);
+		if (m_GameMode != null)
+			Object.DontDestroyOnLoad(m_GameMode);
 	}
 
 	public static GameObject GetGameMode()

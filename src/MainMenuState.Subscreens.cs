@@ -30,7 +30,7 @@ public partial class MainMenuState
 	/// </summary>
 	public static void SetPanelsActive(bool show)
 	{
-		if (m_SubscreenPanels != null)
+		if (m_SubscreenPanels != null && m_SubscreenPanels[0] != null)
 			m_SubscreenPanels[0].transform.parent.gameObject.SetActive(show);
 	}
 	

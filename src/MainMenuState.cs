@@ -766,7 +766,7 @@ public partial class MainMenuState : GameState
 		// The store menu is created inactive and stays hidden until it is opened. Load runs before
 		// init.
 		storePurchase.SetActiveRecursively(false);
-		StoreSummary purchase = storePurchase.GetComponentInChildren<StoreSummary>();
+		StoreSummary purchase = storePurchase.GetComponentInChildren<StoreSummary>(true);
 		
 		if(purchase != null) {
 			purchase.Load();

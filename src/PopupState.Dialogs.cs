@@ -32,10 +32,12 @@ public partial class PopupState
 	}
 	
 	/// <summary>
-	/// Opens the popup and, once its screen has initialised, hands it the texts and the theme.
+	/// Opens the popup a frame later, so that the caller's own state changes come first; once its
+	/// screen has initialised, hands it the texts and the theme.
 	/// </summary>
 	static IEnumerator ShowPopup(string title, string text, string button1, string button2, bool lightTheme, Action onYes, Action onNo)
 	{
+		yield return null;
 		PushMe(null);
 		m_OnYes = onYes;
 		m_OnNo = onNo;

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using Zenmetor.Localization;
 
 /// <summary>
@@ -77,8 +78,22 @@ public class RSS
 	{
 	}
 	
+	/// <summary>
+	/// Fills the feed from the body's items: title, link, description and enclosed image.
+	/// </summary>
 	private void Parse()
 	{
+		m_Feed = new List<FeedItem>();
+		foreach (XElement item in XDocument.Parse(m_WWW.text).Descendants("item"))
+		{
+			FeedItem feedItem = new FeedItem();
+			feedItem.title = (string)item.Element("title") ?? "";
+			feedItem.link = (string)item.Element("link") ?? "";
+			feedItem.body = (string)item.Element("description") ?? "";
+			XElement enclosure = item.Element("enclosure");
+			feedItem.image = enclosure == null ? "" : (string)enclosure.Attribute("url") ?? "";
+			m_Feed.Add(feedItem);
+		}
 	}
 	
 	/// <summary>

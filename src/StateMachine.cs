@@ -37,7 +37,6 @@ public class StateMachine : MonoBehaviour
 		{
 			SetStatus(below, GameState.eGameStateStatus.STATE_SUSPENDING);
 			below.OnSuspend();
-			SetStatus(below, GameState.eGameStateStatus.STATE_IDLE);
 		}
 
 		Type type = state.GetType();

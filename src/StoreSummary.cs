@@ -5,16 +5,19 @@ using UnityEngine;
 /// </summary>
 public class StoreSummary : MonoBehaviour
 {
-	public string title;
+	public bool isLoaded = false;
 	public bool isInited = false;
 
 	public void Load()
 	{
-		title = RBPlatformIAP.Instance.GetProductTitleFromProductID(StorePurchaseMenu.purchaseSource);
+		isLoaded = true;
 	}
 
+	/// <summary>
+	/// Needs Load first.
+	/// </summary>
 	public void init()
 	{
-		isInited = title != null;
+		isInited = isLoaded;
 	}
 }

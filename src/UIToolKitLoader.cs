@@ -52,9 +52,9 @@ public partial class UIToolKitLoader
 
 				toolkit = UIToolkit.NewAutoFillScreen(toolkitInfo.m_Name, toolkitInfo.m_Filename, loadParams);
 
-				// Created toolkits go into m_Toolkits; UnloadToolkits deletes only what is in
-				// m_OwnedToolkits.
+				// Created toolkits are owned, so UnloadToolkits deletes them.
 				m_Toolkits.Add(toolkit);
+				m_OwnedToolkits.Add(toolkit);
 
 				LOG("Toolkit Loaded");
 			}

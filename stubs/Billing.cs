@@ -17,7 +17,7 @@ public class IAPPurchaseManager
 {
 	public static readonly IAPPurchaseManager Instance = new IAPPurchaseManager();
 
-	readonly List<IAPProduct> m_Catalogue = new List<IAPProduct>();
+	readonly Dictionary<string, IAPProduct> m_Catalogue = new Dictionary<string, IAPProduct>();
 	readonly List<string> m_Owned = new List<string>();
 	bool m_PayNext;
 
@@ -45,12 +45,12 @@ public class IAPPurchaseManager
 	/// <summary>The store's listing: the products it sells, as the store's owner set them up.</summary>
 	public void AddProduct(string productId, string title, string price)
 	{
-		m_Catalogue.Add(new IAPProduct { productId = productId, title = title, price = price });
+		m_Catalogue[productId] = new IAPProduct { productId = productId, title = title, price = price };
 	}
 
 	public void RequestProducts(IEnumerable<string> productIds)
 	{
-		var found = m_Catalogue.Where(p => productIds.Contains(p.productId)).ToList();
+		var found = m_Catalogue.Values.Where(p => productIds.Contains(p.productId)).ToList();
 		if (ProductsReceived != null) ProductsReceived(found);
 	}
 
@@ -60,7 +60,7 @@ public class IAPPurchaseManager
 	public void Purchase(string productId)
 	{
 		if (PurchaseStarted != null) PurchaseStarted(productId);
-		if (!m_Catalogue.Any(p => p.productId == productId))
+		if (!m_Catalogue.ContainsKey(productId))
 		{
 			if (PurchaseFailed != null) PurchaseFailed(productId, "Unknown product " + productId);
 		}

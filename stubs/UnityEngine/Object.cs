@@ -50,7 +50,8 @@ namespace UnityEngine
 		}
 		public static void Destroy(Object obj, float delay) { Destroy(obj); }
 		public static void DestroyImmediate(Object obj) { Destroy(obj); }
-		public static void DontDestroyOnLoad(Object obj) { }
+		/// <summary>The object outlives the loading of another scene.</summary>
+		public static void DontDestroyOnLoad(Object obj) { ((obj as Component)?.gameObject ?? (GameObject)obj).keepOnLoad = true; }
 
 		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
@@ -65,6 +66,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool isAsset;
+		internal bool keepOnLoad;
 		bool m_Active = true;
 
 		public string tag = "Untagged";
@@ -119,11 +121,11 @@ namespace UnityEngine
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-		public Component GetComponentInChildren(Type type)
+		public Component GetComponentInChildren(Type type, bool includeInactive = false)
 		{
-			return GetComponentsInChildren(type, false).FirstOrDefault();
+			return GetComponentsInChildren(type, includeInactive).FirstOrDefault();
 		}
-		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
+		public T GetComponentInChildren<T>(bool includeInactive = false) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
 		public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
 		{
 			if (!includeInactive && !activeInHierarchy && !isAsset) return new Component[0];
@@ -239,7 +241,7 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
+		public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObject.SendMessage(methodName, value, options); }
@@ -333,11 +335,12 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in Behaviours()) Call(b, "OnApplicationPause", paused);
 		}
 
-		/// <summary>Destroys every object in the scene, as loading a scene does.</summary>
-		public static void ClearScene()
+		/// <summary>Destroys every object in the scene; loading a scene spares those kept with DontDestroyOnLoad.</summary>
+		public static void ClearScene(bool loadingScene = false)
 		{
-			foreach (GameObject g in Scene.ToArray()) if (g.transform.parent == null) Object.Destroy(g);
-			s_Routines.Clear();
+			foreach (GameObject g in Scene.ToArray())
+				if (g.transform.parent == null && !(loadingScene && g.keepOnLoad)) Object.Destroy(g);
+			s_Routines.RemoveAll(c => c.owner.destroyed);
 		}
 
 		static MonoBehaviour[] Behaviours()

@@ -72,7 +72,7 @@ namespace UnityEngine
 		/// <summary>Clears the scene, then has the host set up the named scene.</summary>
 		public static void LoadLevel(string name)
 		{
-			Engine.ClearScene();
+			Engine.ClearScene(true);
 			loadedLevelName = name;
 			Time.LevelLoaded();
 			if (Engine.SceneSetup != null) Engine.SceneSetup(name);

@@ -43,10 +43,11 @@ public abstract class GameTest : IDisposable
 		return UnityEngine.Object.FindObjectOfType<T>();
 	}
 
+	/// <summary>True when the current (top) state is a T.</summary>
 	protected static bool IsCurrent<T>() where T : GameState
 	{
-		T state = Live<T>();
-		return state != null && state.isActive && state.gameStateStatus == GameState.eGameStateStatus.STATE_ACTIVE;
+		return UnityEngine.Object.FindObjectsOfType(typeof(T)).Cast<T>()
+			.Any(state => state.isActive && state.gameStateStatus == GameState.eGameStateStatus.STATE_ACTIVE);
 	}
 
 	protected static bool Logged(string text)

@@ -50,6 +50,15 @@ public abstract class GameTest : IDisposable
 			.Any(state => state.isActive && state.gameStateStatus == GameState.eGameStateStatus.STATE_ACTIVE);
 	}
 
+	/// <summary>Runs the test with the screen of type T taken off the view's object at path.</summary>
+	protected static void WithoutScreen<T>(string view, string path, Action test) where T : Component
+	{
+		GameObject screen = ((GameObject)Resources.Load(view)).transform.Find(path).gameObject;
+		UnityEngine.Object.DestroyImmediate(screen.GetComponent<T>());
+		try { test(); }
+		finally { screen.AddComponent<T>(); }
+	}
+
 	protected static bool Logged(string text)
 	{
 		return Debug.Messages.Any(m => m.Contains(text));

@@ -15,6 +15,13 @@ public class MainMenuTests : GameTest
 		Engine.Frame();
 	}
 
+	/// <summary>One finger down, then moved dx pixels.</summary>
+	static void Drag(float dx)
+	{
+		Frame(Finger(TouchPhase.Began, 300, 0));
+		Frame(Finger(TouchPhase.Moved, 300 + dx, dx));
+	}
+
 	static GameObject Panel(int n)
 	{
 		return Live<MainMenuState>().transform.Find("Subscreens/Panel" + n).gameObject;
@@ -79,8 +86,7 @@ public class MainMenuTests : GameTest
 		MainMenuState menu = Live<MainMenuState>();
 		menu.spinLayout = true;
 
-		Frame(Finger(TouchPhase.Began, 300, 0));
-		Frame(Finger(TouchPhase.Moved, 310, 10));
+		Drag(10);
 		Frame(Finger(TouchPhase.Moved, 320, 10));
 		float dragged = Field<float>(menu, "currentAngle");
 		Assert.NotEqual(0f, dragged);
@@ -118,8 +124,7 @@ public class MainMenuTests : GameTest
 		StartGame();
 		MainMenuState menu = Live<MainMenuState>();
 
-		Frame(Finger(TouchPhase.Began, 300, 0));
-		Frame(Finger(TouchPhase.Moved, 310, 10));
+		Drag(10);
 
 		Assert.True(menu.subscreenTouched);
 		Assert.Equal(0f, Field<float>(menu, "currentAngle"));
@@ -134,14 +139,12 @@ public class MainMenuTests : GameTest
 		MainMenuState menu = Live<MainMenuState>();
 		menu.spinLayout = true;
 
-		Frame(Finger(TouchPhase.Began, 300, 0));
-		Frame(Finger(TouchPhase.Moved, 340, 40));
+		Drag(40);
 		Frame(Finger(TouchPhase.Ended, 340, 0));
 		Host.RunSeconds(3);
 		float settled = Field<float>(menu, "currentAngle");
 
-		Frame(Finger(TouchPhase.Began, 300, 0));
-		Frame(Finger(TouchPhase.Moved, 310, 10));
+		Drag(10);
 		Assert.NotEqual(settled, Field<float>(menu, "currentAngle"));
 	}
 

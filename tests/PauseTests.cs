@@ -35,17 +35,9 @@ public class PauseTests : GameTest
 	public void APauseViewWithoutItsScreenLogsTheError()
 	{
 		StartGame();
-		GameObject screen = ((GameObject)Resources.Load("MainMenuPauseMenu")).transform.Find("PauseScreen").gameObject;
-		Object.DestroyImmediate(screen.GetComponent<UIPauseScreen>());
-		try
-		{
-			PauseState.PushMe(null);
-			Assert.True(Logged("Error - the pause scren was not loaded correctly"));
-		}
-		finally
-		{
-			screen.AddComponent<UIPauseScreen>();
-		}
+		WithoutScreen<UIPauseScreen>("MainMenuPauseMenu", "PauseScreen", () => PauseState.PushMe(null));
+
+		Assert.True(Logged("Error - the pause scren was not loaded correctly"));
 	}
 
 	[Fact]

@@ -235,16 +235,8 @@ public class SpecialEventTests : GameTest
 	public void AViewWithoutItsScreenLogsTheError()
 	{
 		StartGame();
-		GameObject screen = ((GameObject)Resources.Load("MainMenuTemplate")).transform.Find("TemplateScreen").gameObject;
-		Object.DestroyImmediate(screen.GetComponent<UITemplateScreen>());
-		try
-		{
-			TemplateState.PushMe(null);
-			Assert.True(Logged("Error - The terms screen was not loaded correctly"));
-		}
-		finally
-		{
-			screen.AddComponent<UITemplateScreen>();
-		}
+		WithoutScreen<UITemplateScreen>("MainMenuTemplate", "TemplateScreen", () => TemplateState.PushMe(null));
+
+		Assert.True(Logged("Error - The terms screen was not loaded correctly"));
 	}
 }

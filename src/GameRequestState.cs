@@ -7,11 +7,6 @@ public class GameRequestState : SceneBasedState
 {
 	private static RBGamePlayCOMMON.GameRequest m_Request = null;
 
-	public static RBGamePlayCOMMON.GameRequest Request
-	{
-		get { return m_Request; }
-	}
-
 	public GameRequestState(RBGamePlayCOMMON.GameRequest request)
 	{
 		m_Request = request;

@@ -54,6 +54,7 @@ public class StorePurchaseState : GameState
 			return;
 		}
 	}
+	
 	IEnumerator onLoadStorePurchaseMenu(GameObject obj)
 	{
 		OnLoadStorePurchaseMenu(obj);

@@ -10,15 +10,12 @@ public static class GameKitWrapper
 	static readonly Dictionary<string, float> s_Achievements = new Dictionary<string, float>();
 	static readonly Dictionary<string, long> s_Scores = new Dictionary<string, long>();
 
-	public static bool IsAuthenticated { get; private set; }
-
 	public static void ReportAchievement(string id, float percent) { s_Achievements[id] = percent; }
 	public static void ReportScore(string leaderboard, long score) { s_Scores[leaderboard] = Math.Max(score, s_Scores.TryGetValue(leaderboard, out long old) ? old : long.MinValue); }
 
 	/// <summary>Signs the local player in, then hands the achievements and scores held to the two handlers.</summary>
 	public static void AuthenticateLocalPlayer(Action<Dictionary<string, float>> onAchievements, Action<Dictionary<string, long>> onScores)
 	{
-		IsAuthenticated = true;
 		Debug.Log("GameKit: local player authenticated");
 		onAchievements(new Dictionary<string, float>(s_Achievements));
 		onScores(new Dictionary<string, long>(s_Scores));

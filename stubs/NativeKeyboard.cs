@@ -8,12 +8,9 @@ public static class StandardNativeKeyboardWrapper
 	static Action<Hashtable> s_OnClose;
 
 	public static string EnteredText { get; private set; }
-	public static string OpenedWith { get; private set; }
-	public static bool IsOpen { get { return s_OnClose != null; } }
 
 	public static void Open(string text, Action<Hashtable> onClose)
 	{
-		OpenedWith = text;
 		s_OnClose = onClose;
 	}
 

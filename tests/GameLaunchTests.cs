@@ -108,7 +108,7 @@ public class GameLaunchTests : GameTest
 		MainMenuState.GotoGameCenter(null);
 		MainMenuState.showGCAchievements();
 
-		Assert.True(GameKitWrapper.IsAuthenticated);
+		Assert.True(Logged("GameKit: local player authenticated"));
 		Assert.True(Logged("achievements loaded"));
 		Assert.True(Logged("SkilledShooter 50%"));
 	}

@@ -112,6 +112,7 @@ public class MainMenuTests : GameTest
 		Panel(2).transform.localPosition = new Vector3(1000, 0, 0);
 		Engine.Frame();
 		Assert.False(Panel(2).activeSelf);
+		Assert.True(Field<bool>(Panel(2).GetComponent<UISubscreen>(), "initInProgress"));
 
 		Panel(2).transform.localPosition = Vector3.zero;
 		Engine.Frame();

@@ -50,7 +50,7 @@ public class PauseTests : GameTest
 
 		Assert.Equal(2, Object.FindObjectsOfType(typeof(GameRequestState)).Length);
 		Assert.False(first.isActive);
-		Assert.Equal(SkyManager.GAME_MODE_INGAME_BALCONYSHOT, GameRequestState.Request.view);
+		Assert.Equal(SkyManager.GAME_MODE_INGAME_BALCONYSHOT, Field<RBGamePlayCOMMON.GameRequest>(typeof(GameRequestState), "m_Request").view);
 	}
 
 	[Fact]
@@ -73,7 +73,7 @@ public class PauseTests : GameTest
 
 		Assert.Null(GameConfig.GetGameMode());
 		Assert.True(IsCurrent<GameRequestState>());
-		Assert.True(GameRequestState.Request.howToPlay);
+		Assert.True(Field<RBGamePlayCOMMON.GameRequest>(typeof(GameRequestState), "m_Request").howToPlay);
 	}
 
 	[Fact]

@@ -80,6 +80,8 @@ public class PopupAndStoreTests : GameTest
 		Assert.True(IsCurrent<StorePurchaseState>());
 		Assert.False(Container().activeSelf);
 		Assert.Equal("3 Comets", Camera.main.transform.Find("StorePurchaseMenu/StorePurchaseScreen/Title").GetComponent<UITextGO>().text);
+		RBPlatformIAP.Instance.populateItemPricesForDisplay();
+		Assert.True(Logged("In-App Purchases Loaded"));
 
 		Live<StorePurchaseState>().onTouchCancel(null);
 

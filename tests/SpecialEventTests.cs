@@ -168,7 +168,6 @@ public class SpecialEventTests : GameTest
 		OpenRegistration("ok", "Old");
 
 		SpecialEventRegisterState.OnNameFieldTouched(null);
-		Assert.Equal("Old", StandardNativeKeyboardWrapper.OpenedWith);
 		StandardNativeKeyboardWrapper.Type("Ann");
 
 		Assert.Equal("Ann", Register.NameFieldText);

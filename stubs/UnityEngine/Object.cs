@@ -16,7 +16,6 @@ namespace UnityEngine
 		readonly int m_ID = ++s_NextID;
 
 		public virtual string name { get { return m_Name; } set { m_Name = value; } }
-		public int GetInstanceID() { return m_ID; }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
 		// As in the engine, a destroyed object compares equal to null.
@@ -37,7 +36,6 @@ namespace UnityEngine
 			if (original is Component c) return c.gameObject.Clone(null, true).GetComponent(c.GetType());
 			throw new ArgumentException("Instantiate: unsupported object " + original);
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
 		// The stand-in destroys at once; OnDestroy runs on every component of a destroyed game object.
 		public static void Destroy(Object obj)
@@ -48,7 +46,6 @@ namespace UnityEngine
 			else if (obj is Component c) c.gameObject.RemoveComponent(c);
 			else obj.destroyed = true;
 		}
-		public static void Destroy(Object obj, float delay) { Destroy(obj); }
 		public static void DestroyImmediate(Object obj) { Destroy(obj); }
 		/// <summary>The object outlives the loading of another scene.</summary>
 		public static void DontDestroyOnLoad(Object obj) { ((obj as Component)?.gameObject ?? (GameObject)obj).keepOnLoad = true; }
@@ -72,7 +69,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
 		public GameObject(string name, params Type[] types) : this(name, false)
 		{
@@ -119,7 +115,6 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 		public Component GetComponentInChildren(Type type, bool includeInactive = false)
 		{
@@ -151,9 +146,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			if (name.Contains("/")) return Engine.Scene.Where(g => g.transform.parent == null && g.activeInHierarchy)
-				.Select(g => g.transform.Find(name.Substring(name.IndexOf('/') + 1)) != null && g.name == name.Split('/')[0] ? g.transform.Find(name.Substring(name.IndexOf('/') + 1)).gameObject : null)
-				.FirstOrDefault(g => g != null);
 			return Engine.Scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
 
@@ -274,9 +266,6 @@ namespace UnityEngine
 			}
 			return StartCoroutine((IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }));
 		}
-		public void StopAllCoroutines() { Engine.Stop(this); }
-		public void Invoke(string methodName, float time) { StartCoroutine(Engine.Later(this, methodName, time)); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -367,12 +356,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		internal static IEnumerator Later(Component target, string name, float time)
-		{
-			yield return new WaitForSeconds(time);
-			Call(target, name, null);
-		}
-
 		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
 		{
 			var co = new Coroutine { owner = owner };
@@ -382,16 +365,11 @@ namespace UnityEngine
 			return co;
 		}
 
-		internal static void Stop(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in s_Routines.Where(c => c.owner == (object)owner)) co.done = true;
-		}
-
 		static void Resume(bool endOfFrame)
 		{
 			foreach (Coroutine co in s_Routines.ToArray())
 			{
-				if (co.done || co.owner.destroyed) { co.done = true; continue; }
+				if (co.done || co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) { co.done = true; continue; }
 				object w = co.waiting;
 				bool ready = endOfFrame ? w is WaitForEndOfFrame
 					: w is WaitForSeconds ? Time.time >= co.resumeTime

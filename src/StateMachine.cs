@@ -40,6 +40,7 @@ public class StateMachine : MonoBehaviour
 		}
 
 		Type type = state.GetType();
+		Debug.Log("StateMachine: load " + type.Name);
 		GameState live = (GameState)new GameObject(type.Name).AddComponent(type);
 		m_States.Add(live);
 		SetStatus(live, GameState.eGameStateStatus.STATE_ADDING);
@@ -68,6 +69,7 @@ public class StateMachine : MonoBehaviour
 		if (top == null)
 			return;
 
+		Debug.Log("StateMachine: pop " + top.GetType().Name);
 		SetStatus(top, GameState.eGameStateStatus.STATE_REMOVING);
 		top.OnRemove();
 		m_States.Remove(top);

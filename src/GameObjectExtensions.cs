@@ -43,8 +43,7 @@ public static class GameObjectExtensions
 	/// </summary>
 	public static T GetComponentInHierarchy<T>(this GameObject g) where T : Component
 	{
-		T[] found = g.GetComponentsInChildren<T>(true);
-		return found.Length > 0 ? found[0] : null;
+		return g.GetComponentInChildren<T>(true);
 	}
 
 	/// <summary>

@@ -1,13 +1,12 @@
 using System;
-using System.Diagnostics;
 
 /// <summary>
-/// Times a block: using(PerfSample.Start(name)) { ... }.
+/// Marks a named block for the profiler: using(PerfSample.Start(name)) { ... }. No profiler runs
+/// off the phone, so the mark ends with the block and records nothing.
 /// </summary>
 public class PerfSample : IDisposable
 {
 	public readonly string name;
-	private readonly Stopwatch m_Watch = Stopwatch.StartNew();
 
 	private PerfSample(string name)
 	{
@@ -21,6 +20,5 @@ public class PerfSample : IDisposable
 
 	public void Dispose()
 	{
-		m_Watch.Stop();
 	}
 }

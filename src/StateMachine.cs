@@ -22,7 +22,7 @@ public class StateMachine : MonoBehaviour
 		}
 	}
 
-	public GameState CurrentState
+	private GameState CurrentState
 	{
 		get { return m_States.Count > 0 ? m_States[m_States.Count - 1] : null; }
 	}

@@ -39,7 +39,6 @@ namespace UnityEngine
 	{
 		static Touch[] s_Touches = new Touch[0];
 		public static string inputString = "";
-		public static Touch[] touches { get { return s_Touches; } }
 		public static int touchCount { get { return s_Touches.Length; } }
 		/// <summary>As on the phone, asking for a touch that is not there gives an empty one.</summary>
 		public static Touch GetTouch(int index) { return index < s_Touches.Length ? s_Touches[index] : new Touch(); }

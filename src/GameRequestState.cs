@@ -23,10 +23,11 @@ public class GameRequestState : SceneBasedState
 	}
 
 	/// <summary>
-	/// Shows the level-select map.
+	/// Shows the level-select map in place of all that stands above the bottom state.
 	/// </summary>
 	public static void GotoMap()
 	{
+		StateMachine.Instance.PopDownTo(1);
 		StateMachine.Instance.LoadState(new LvlSelectState());
 	}
 }

@@ -73,7 +73,7 @@ public class SceneBasedState : GameState
 	}
 
 	public override YieldInstruction OnAdd() { return null; }
-	public override YieldInstruction OnRemove() { return null; }
+	public override YieldInstruction OnRemove() { Destroy(m_ResourceObject); Destroy(m_GameInstance); return null; }
 	public override YieldInstruction OnSuspend() { return null; }
 	public override YieldInstruction OnResume() { return null; }
 }

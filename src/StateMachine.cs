@@ -28,10 +28,17 @@ public class StateMachine : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Puts a new live state of the given state's type on top; the one below is suspended.
+	/// Puts a new live state of the given state's type on top; the one below is suspended. A state
+	/// of that type already on the stack is popped first, with all that stands above it.
 	/// </summary>
 	public void LoadState(GameState state)
 	{
+		Type type = state.GetType();
+		m_States.RemoveAll(s => s == null);
+		int old = m_States.FindIndex(s => s.GetType() == type);
+		if (old >= 0)
+			PopDownTo(old);
+
 		GameState below = CurrentState;
 		if (below != null)
 		{
@@ -39,7 +46,6 @@ public class StateMachine : MonoBehaviour
 			below.OnSuspend();
 		}
 
-		Type type = state.GetType();
 		Debug.Log("StateMachine: load " + type.Name);
 		GameState live = (GameState)new GameObject(type.Name).AddComponent(type);
 		m_States.Add(live);
@@ -83,6 +89,15 @@ public class StateMachine : MonoBehaviour
 			resumed.OnResume();
 			SetStatus(resumed, GameState.eGameStateStatus.STATE_ACTIVE);
 		}
+	}
+
+	/// <summary>
+	/// Pops states until the given number is left.
+	/// </summary>
+	public void PopDownTo(int count)
+	{
+		while (m_States.Count > count)
+			PopState();
 	}
 
 	private static void SetStatus(GameState state, GameState.eGameStateStatus status)

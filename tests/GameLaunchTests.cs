@@ -114,26 +114,18 @@ public class GameLaunchTests : GameTest
 	}
 
 	[Fact]
-	public void LeavingAGameClosesTheLevelCompleteScreen()
+	public void LeavingAGameRemovesItAndReturnsToTheMenu()
 	{
 		StartGame();
 		MainMenuState.LaunchFreeStyle(null);
-		RBGame game = GameInstance().AddComponent<RBStateBasedGame>();
-		StateMachine.Instance.LoadState(new LvlCompleteState());
+		GameObject instance = GameInstance();
+		RBGame game = instance.AddComponent<RBStateBasedGame>();
 
 		game.ExitGame();
 
-		Assert.Null(Live<LvlCompleteState>());
-		Assert.True(IsCurrent<GameRequestState>());
-	}
-
-	[Fact]
-	public void GotoMapShowsTheLevelSelectMap()
-	{
-		StartGame();
-
-		GameRequestState.GotoMap();
-
-		Assert.True(IsCurrent<LvlSelectState>());
+		Assert.True(instance == null);
+		Assert.Empty(Object.FindObjectsOfType(typeof(SkyManager)));
+		Assert.Equal("MainMenuState", Stack());
+		Assert.True(IsCurrent<MainMenuState>());
 	}
 }

@@ -50,6 +50,13 @@ public abstract class GameTest : IDisposable
 			.Any(state => state.isActive && state.gameStateStatus == GameState.eGameStateStatus.STATE_ACTIVE);
 	}
 
+	/// <summary>The states on the stack, bottom first: "MainMenuState | PauseState".</summary>
+	protected static string Stack()
+	{
+		return string.Join(" | ", Field<System.Collections.Generic.List<GameState>>(StateMachine.Instance, "m_States")
+			.Where(state => state != null).Select(state => state.GetType().Name));
+	}
+
 	/// <summary>Runs the test with the screen of type T taken off the view's object at path.</summary>
 	protected static void WithoutScreen<T>(string view, string path, Action test) where T : Component
 	{

@@ -40,52 +40,83 @@ public class PauseTests : GameTest
 		Assert.True(Logged("Error - the pause scren was not loaded correctly"));
 	}
 
-	[Fact]
-	public void ResetLoadsTheGameRequestAgain()
+	static GameObject PauseMenu()
 	{
-		StartBalconyShotAndPause();
-		GameRequestState first = Live<GameRequestState>();
-
-		Live<PauseState>().onTouchReset(null);
-
-		Assert.Equal(2, Object.FindObjectsOfType(typeof(GameRequestState)).Length);
-		Assert.False(first.isActive);
-		Assert.Equal(SkyManager.GAME_MODE_INGAME_BALCONYSHOT, Field<RBGamePlayCOMMON.GameRequest>(typeof(GameRequestState), "m_Request").view);
+		Transform menu = Camera.main.transform.Find("PauseMenu");
+		return menu == null ? null : menu.gameObject;
 	}
 
 	[Fact]
-	public void LevelSelectClearsTheModeAndShowsTheMap()
+	public void ResetLeavesOneGameAndNoPauseMenu()
 	{
 		StartBalconyShotAndPause();
+		GameObject first = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
+		int parts = Object.FindObjectsOfType(typeof(BalconyShot)).Length;
+
+		Live<PauseState>().onTouchReset(null);
+
+		Assert.True(first == null);
+		Assert.Equal(parts, Object.FindObjectsOfType(typeof(BalconyShot)).Length);
+		Assert.Equal("MainMenuState | GameRequestState", Stack());
+		Assert.True(IsCurrent<GameRequestState>());
+		Assert.Null(PauseMenu());
+		Assert.Equal(SkyManager.GAME_MODE_INGAME_BALCONYSHOT, Field<RBGamePlayCOMMON.GameRequest>(typeof(GameRequestState), "m_Request").view);
+
+		PauseState.PushMe(null);
+		Live<PauseState>().onTouchCancel(null);
+		Assert.Null(PauseMenu());
+	}
+
+	[Fact]
+	public void LevelSelectClearsTheModeAndShowsTheMapOverTheMenu()
+	{
+		StartBalconyShotAndPause();
+		GameObject game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
 
 		PauseState.OnTouchLvlSelect(null);
 
 		Assert.Null(GameConfig.GetGameMode());
+		Assert.Equal("MainMenuState | LvlSelectState", Stack());
 		Assert.True(IsCurrent<LvlSelectState>());
+		Assert.True(game == null);
+		Assert.Empty(Object.FindObjectsOfType(typeof(BalconyShot)));
+		Assert.Null(PauseMenu());
 	}
 
 	[Fact]
-	public void HowToPlayClearsTheModeAndLoadsTheHowToPlayRequest()
+	public void HowToPlayClearsTheModeAndLoadsTheHowToPlayRequestInPlaceOfTheGame()
 	{
 		StartBalconyShotAndPause();
+		GameObject game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
 
 		Live<PauseState>().onTouchHowToPlay(null);
 
 		Assert.Null(GameConfig.GetGameMode());
+		Assert.Equal("MainMenuState | GameRequestState", Stack());
 		Assert.True(IsCurrent<GameRequestState>());
 		Assert.True(Field<RBGamePlayCOMMON.GameRequest>(typeof(GameRequestState), "m_Request").howToPlay);
+		Assert.True(game == null);
+		Assert.Null(PauseMenu());
 	}
 
 	[Fact]
-	public void MenuClearsTheModeAndLoadsTheMainMenu()
+	public void MenuClearsTheModeAndLoadsOneFreshMainMenu()
 	{
 		StartBalconyShotAndPause();
+		MainMenuState old = Live<MainMenuState>();
 
 		Live<PauseState>().onTouchMenu(null);
+		Host.RunSeconds(1);
 
 		Assert.Null(GameConfig.GetGameMode());
+		Assert.Equal("MainMenuState", Stack());
 		Assert.True(IsCurrent<MainMenuState>());
-		Assert.Equal(2, Object.FindObjectsOfType(typeof(MainMenuState)).Length);
+		Assert.True(old == null);
+		Assert.Single(Object.FindObjectsOfType(typeof(MainMenuState)));
+		Assert.NotNull(Live<MainMenuState>().transform.Find("MainMenuToolkit(Clone)"));
+		Assert.NotNull(Live<MainMenuState>().transform.Find("Subscreens"));
+		Assert.Empty(Object.FindObjectsOfType(typeof(BalconyShot)));
+		Assert.Null(PauseMenu());
 	}
 
 	[Fact]

@@ -77,7 +77,11 @@ public class SpecialEventTests : GameTest
 				Assert.Null(Live<SpecialEventTermsState>());
 			}
 			else
+			{
+				Assert.Equal("MainMenuState | LvlSelectState", Stack());
 				Assert.True(IsCurrent<LvlSelectState>());
+				Assert.Null(GameObject.Find("SpecialEventTermsMenu"));
+			}
 			Assert.Equal(action == "fb_s_e_2", button.quadActions.Count == 0);
 		});
 	}
@@ -157,7 +161,7 @@ public class SpecialEventTests : GameTest
 			Assert.Equal("", SpecialEventRegisterState.continueAction);
 			if (action == "ok") Assert.True(IsCurrent<MainMenuState>());
 			if (action == "fb_main") Assert.Equal("MainMenu", Application.loadedLevelName);
-			if (action == "fb_s_e_2" || action == "fb_gmap") Assert.True(IsCurrent<LvlSelectState>());
+			if (action == "fb_s_e_2" || action == "fb_gmap") Assert.Equal("MainMenuState | LvlSelectState", Stack());
 			if (action == "fb_s_e_2") Assert.Equal(SkyManager.GAME_MODE_INGAME_SPECIALEVENT, GameConfig.GetGameMode().name);
 		});
 	}

@@ -25,11 +25,11 @@ public class UIIngameSubscreen : UISubscreen
     }
 
     /// <summary>
-    /// Starts the fade out (true) or the fade in (false).
+    /// Dims the screen to minFade (true), or fades it in (false).
     /// </summary>
     public void SetTransitionFade(bool fadeOut)
     {
-        StartCoroutine(fadeOut ? FadeOut_coroutine() : FadeIn_coroutine());
+        StartCoroutine(fadeOut ? FadeOutTO_coroutine(minFade) : FadeIn_coroutine());
     }
 
     #endregion // Public Methods
@@ -81,7 +81,7 @@ public class UIIngameSubscreen : UISubscreen
             int maxFrame = (int)(fadeOutSec / Time.deltaTime);
             int frame = maxFrame;
 
-            while (frame > 0)
+            while (frame >= 0)
             {
                 SetMasterAlpha(target + (delta * ((float)frame / (float)maxFrame)));
                 frame--;

@@ -123,13 +123,13 @@ public class ScreenTests : GameTest
 	}
 
 	[Fact]
-	public void AScreenFadesOutToZeroAndInToOne()
+	public void AScreenDimsToAQuarterAndFadesBackInToOne()
 	{
 		UIPopupScreen screen = new GameObject("Screen").AddComponent<UIPopupScreen>();
 
 		screen.SetTransitionFade(true);
 		Host.RunSeconds(1);
-		Assert.Equal(0f, Field<float>(screen, "_masterAlpha"));
+		Assert.Equal(0.25f, Field<float>(screen, "_masterAlpha"), 5);
 
 		screen.SetTransitionFade(false);
 		Host.RunSeconds(1);

@@ -44,13 +44,16 @@ public class SpecialEventTests : GameTest
 		StartGame();
 		SpecialEventTermsState.PushMe(null);
 		var screen = Field<UISpecialEventTermsScreen>(typeof(SpecialEventTermsState), "_uiScreen");
+		Assert.False(screen.transform.Find("ErrorMessage").gameObject.activeSelf);
 
 		SpecialEventTermsState.OnAcceptTermsToggled(null, false);
 		SpecialEventTermsState.OnOKBtn(null);
+		Host.RunSeconds(1);
 
 		Assert.False(screen.transform.Find("NextBtn").GetComponent<UIButtonGO>().enabled);
 		Assert.True(screen.transform.Find("ErrorMessage").gameObject.activeSelf);
 		Assert.True(IsCurrent<SpecialEventTermsState>());
+		Assert.Equal(0.25f, Field<float>(screen, "_masterAlpha"), 5);
 	}
 
 	[Theory]
@@ -136,9 +139,11 @@ public class SpecialEventTests : GameTest
 	public void EachInvalidFormShowsItsMessage(string name, string email, string message)
 	{
 		OpenRegistration("ok", name, email);
+		Assert.False(Register.transform.Find("ErrorMessage").gameObject.activeSelf);
 
 		SpecialEventRegisterState.OnOKBtn(null);
 
+		Assert.True(Register.transform.Find("ErrorMessage").gameObject.activeSelf);
 		Assert.Equal(message, Register.transform.Find("ErrorMessage").GetComponent<UITextGO>().text);
 		Assert.True(IsCurrent<SpecialEventRegisterState>());
 	}
@@ -212,7 +217,8 @@ public class SpecialEventTests : GameTest
 		Assert.True(Register == null);
 
 		OpenRegistration("ok");
-		SystemInfo.operatingSystem = "iPhone OS 6.1";
+		Assert.False(Register.transform.Find("FBLogin").gameObject.activeSelf);
+		SystemInfo.operatingSystem = "iPhone OS 7.0";
 		SpecialEventRegisterState.OnFBBtn(null);
 		Assert.True(Register.transform.Find("FBLogin").gameObject.activeSelf);
 	}

@@ -13,46 +13,50 @@ public class TalkingHeadTests : GameTest
 		return Field<GameObject>(typeof(TalkingHeadState), "_screenObj").transform.Find("TalkingHeadScreen/" + path).gameObject;
 	}
 
-	/// <summary>Ends a Balcony Shot game that has a score manager and hands it to the dialog.</summary>
+	/// <summary>Ends a Balcony Shot game and hands it to the dialog.</summary>
 	static ScoreManager EndAGame(bool achievementsWaiting)
 	{
 		StartGame();
 		MainMenuState.LaunchBalconyShot(null);
 		RBGame game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance").GetComponent<RBGame>();
-		game.bronzeMinScore = 100;
-		game.silverMinScore = 200;
-		game.goldMinScore = 300;
-		ScoreManager scores = game.gameObject.AddComponent<ScoreManager>();
+		ScoreManager scores = game.GetComponent<ScoreManager>();
 		if (achievementsWaiting)
 			scores.achievements.Add(new ScoreManager.AchievementInfo { name = "SkilledShooter" });
 		TalkingHeadState.Game = game;
 		return scores;
 	}
 
+	/// <summary>Opens the dialog, with a frame for its bundle the first time, before its opening animation ends.</summary>
 	static void OpenDialog()
 	{
 		TalkingHeadState.PushMe(null);
-		Engine.Frame();
+		if (Screen == null)
+			Engine.Frame();
 	}
 
-	[Fact]
-	public void TheDialogShowsTheGamesResultsAndItsAchievements()
+	[Theory]
+	[InlineData(1000, 0, "1")]
+	[InlineData(2300, 1, "3")]
+	public void TheDialogShowsTheGamesResultsAndItsAchievements(int best, int facebookUser, string stars)
 	{
 		EndAGame(true);
-		PlayerPrefs.SetInt("BalconyShot_BestScore", 250);
+		PlayerPrefs.SetInt("BalconyShot_BestScore", best);
 		PlayerPrefs.SetInt("highScoreRanking", 7);
 		PlayerPrefs.SetInt("highScoreRankingToBeat", 10);
 		PlayerPrefs.SetInt("BalconyShot_TimeBonus", 40);
-		PlayerPrefs.SetInt("IsFacebookUser", 1);
+		PlayerPrefs.SetInt("IsFacebookUser", facebookUser);
 
 		OpenDialog();
 
 		Assert.True(IsCurrent<TalkingHeadState>());
 		Assert.True(Part("Panels/MessagePanel1").activeSelf);
-		Assert.Equal("2", Part("AchievementDisplay").GetComponent<UITextGO>().text);
+		Assert.True(Part("Messages/Message1").activeSelf);
+		Assert.False(Part("Messages/Message2").activeSelf);
+		Assert.False(Part("Achievements").activeSelf);
+		Assert.Equal(stars, Part("AchievementDisplay").GetComponent<UITextGO>().text);
 		Assert.Equal("7", Part("RankDisplay").GetComponent<UITextGO>().text);
 		Assert.Equal("40", Part("ScoreDisplay").GetComponent<UITextGO>().text);
-		Assert.True(Part("FacebookButton").activeSelf);
+		Assert.Equal(facebookUser == 1, Part("FacebookButton").activeSelf);
 		Assert.Equal(GameConfig.UIGeneralFontPath, Part("DismissButton/Text").GetComponent<UITextGO>().fontID);
 		Assert.NotNull(Part("ContinueButton/QuickComet"));
 

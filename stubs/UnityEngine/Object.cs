@@ -179,8 +179,8 @@ namespace UnityEngine
 			Engine.Scene.Remove(this);
 		}
 
-		// Copies the hierarchy: new components of the same types with their field values; references
-		// to objects inside the copied hierarchy point at their copies.
+		// Copies the hierarchy: new components of the same types with their field values (lists and
+		// arrays copied); references to objects inside the copied hierarchy point at their copies.
 		internal GameObject Clone(Transform parent, bool root)
 		{
 			var map = new Dictionary<Object, Object>();
@@ -216,6 +216,9 @@ namespace UnityEngine
 				{
 					object v = f.GetValue(src);
 					if (v is Object o && map.TryGetValue(o, out Object mapped)) v = mapped;
+					// Lists and arrays are copied, as the engine copies them by value.
+					if (v is Array a) v = a.Clone();
+					else if (v is IList l) v = Activator.CreateInstance(v.GetType(), l);
 					f.SetValue(dst, v);
 				}
 		}

@@ -170,9 +170,11 @@ namespace UnityEngine
 	public class TouchScreenKeyboard { }
 
 	/// <summary>Loads the views in the Resources folder beside the program: one object a line,
-	/// indented two spaces a level, "name: Component, Component".</summary>
+	/// indented two spaces a level, "name: Component, Component field=value". A name ending in
+	/// " (inactive)" makes an object that starts inactive.</summary>
 	public static class Resources
 	{
+		const string INACTIVE = " (inactive)";
 		static readonly Dictionary<string, GameObject> s_Loaded = new Dictionary<string, GameObject>();
 
 		public static Object Load(string path) { return Load(path, typeof(GameObject)); }
@@ -187,11 +189,20 @@ namespace UnityEngine
 			{
 				int depth = (line.Length - line.TrimStart().Length) / 2;
 				string[] parts = line.Trim().Split(':');
-				var go = new GameObject(parts[0].Trim(), true);
+				string name = parts[0].Trim();
+				var go = new GameObject(name.Replace(INACTIVE, ""), true);
+				if (name.EndsWith(INACTIVE)) go.SetActive(false);
 				if (depth > 0) go.transform.SetParent(stack[depth - 1].transform, false);
 				if (parts.Length > 1)
-					foreach (string comp in parts[1].Split(',').Select(c => c.Trim()).Where(c => c != ""))
-						go.AddComponent(TypeNamed(comp));
+					foreach (string[] words in parts[1].Split(',').Select(c => c.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length > 0))
+					{
+						Component c = go.AddComponent(TypeNamed(words[0]));
+						foreach (string[] pair in words.Skip(1).Select(w => w.Split('=')))
+						{
+							var field = c.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+							field.SetValue(c, Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+						}
+					}
 				stack.RemoveRange(depth, stack.Count - depth);
 				stack.Add(go);
 			}

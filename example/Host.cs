@@ -11,7 +11,8 @@ public static class Host
 	{
 		GameObject camera = new GameObject("Main Camera", typeof(Camera));
 		camera.tag = "MainCamera";
-		camera.transform.position = new Vector3(0, 0, -10);
+		// Close enough that the carousel's centre panel fills a third of the view.
+		camera.transform.position = new Vector3(0, 0, -2);
 		new GameObject("BootStrapLoader", typeof(BootStrapLoader));
 	}
 

@@ -219,7 +219,6 @@ public partial class MainMenuState : GameState
 			// With no finger down, drag state is cleared so the next touch starts fresh.
 			if (Input.touchCount == 0) {
 				subscreenTouched = false;
-				subscreenSize = 0;
 				justAdded = false;
 			}
 			
@@ -273,15 +272,14 @@ public partial class MainMenuState : GameState
 				
 				deltaInputDragging = touch.deltaPosition.x / Time.deltaTime;
 				
-				// The flick window is armed while the frame delta is at least deltaPositionMin,
-				// and cleared otherwise.
-				if (deltaInputPosition >= deltaPositionMin) {
+				// The flick window is armed while the frame moves 30 px or more either way, and
+				// cleared otherwise; the start x stays for the travel on release.
+				if (Mathf.Abs(deltaInputPosition) >= 30) {
 					deltaTimeThreshold = flickTimeThreshold;
 				}
 				
-				if (deltaInputPosition < deltaPositionMin) {
+				if (Mathf.Abs(deltaInputPosition) < 30) {
 					deltaTimeThreshold = 0;
-					deltaPositionMin = 0;
 				}
 				
 			} else {
@@ -398,6 +396,10 @@ public partial class MainMenuState : GameState
 		maxAngle = 120;
 		minAngle = -120;
 		
+		// A flick's window, and its least frame delta times speed: 30 px in a frame at 30 fps.
+		flickTimeThreshold = 0.25f;
+		flickDPosThreshold = 30 * 30 * 30;
+		
 		// The old subscreenSize feeds depth before subscreenSize is overwritten below, so these
 		// lines must stay in this order.
 		float depth = (size.x - subscreenSize) * 0.5f;
@@ -450,8 +452,8 @@ public partial class MainMenuState : GameState
 				
 				if (isflicking) {
 					// The divisor reduces to subscreenSize minus size.x, so its sign depends on
-					// which of the two is larger.
-					targetAngle += deltaInputDragging / (((subscreenSize - size.x) * 0.5f) / 0.5f) * Mathf.Rad2Deg * 1.5f * Time.deltaTime;
+					// which of the two is larger. A flick turns one step at most.
+					targetAngle += Mathf.Clamp(deltaInputDragging / (((subscreenSize - size.x) * 0.5f) / 0.5f) * Mathf.Rad2Deg * 1.5f * Time.deltaTime, minAngle, maxAngle);
 					stayInRange = false;
 				}
 
@@ -462,12 +464,16 @@ public partial class MainMenuState : GameState
 		}
 		
 		// Wraps into the range 0 to 360, so the later clamp to -120..120 leaves values between 0
-		// and 120.
-		while (targetAngle > 360)
+		// and 120. currentAngle wraps with it, so the ease takes the short way.
+		while (targetAngle > 360) {
 			targetAngle -= 360;
+			currentAngle -= 360;
+		}
 		
-		while (targetAngle < 0)
+		while (targetAngle < 0) {
 			targetAngle += 360;
+			currentAngle += 360;
+		}
 			
 		if (stayInRange) {
 			targetAngle = Mathf.Clamp(targetAngle, minAngle, maxAngle);
@@ -596,7 +602,7 @@ public partial class MainMenuState : GameState
 	
 	public static void LaunchTrickShot(ITouchable sender)
 	{
-		Debug.Log("Launching Balcony Shot mode");
+		Debug.Log("Launching Trick Shot mode");
 		RBGamePlayCOMMON.LoadData();
 		GameConfig.SetGameMode(SkyManager.GAME_MODE_INGAME_TRICKSHOT);
 		RBGamePlayCOMMON.gameMode = GameConfig.GetGameMode();						

@@ -9,16 +9,17 @@ public class GameLaunchTests : GameTest
 	}
 
 	[Theory]
-	[InlineData("Balcony", SkyManager.GAME_MODE_INGAME_BALCONYSHOT, typeof(BalconyShot))]
-	[InlineData("Trick", SkyManager.GAME_MODE_INGAME_TRICKSHOT, typeof(TrickShot))]
-	[InlineData("Free", SkyManager.GAME_MODE_INGAME_FREESTYLE, null)]
+	[InlineData("Balcony Shot", SkyManager.GAME_MODE_INGAME_BALCONYSHOT, typeof(BalconyShot))]
+	[InlineData("Trick Shot", SkyManager.GAME_MODE_INGAME_TRICKSHOT, typeof(TrickShot))]
+	[InlineData("FreeStyle", SkyManager.GAME_MODE_INGAME_FREESTYLE, null)]
 	public void EachModeLaunchesItsOwnGame(string which, string mode, System.Type game)
 	{
 		StartGame();
-		if (which == "Balcony") MainMenuState.LaunchBalconyShot(null);
-		if (which == "Trick") MainMenuState.LaunchTrickShot(null);
-		if (which == "Free") MainMenuState.LaunchFreeStyle(null);
+		if (which == "Balcony Shot") MainMenuState.LaunchBalconyShot(null);
+		if (which == "Trick Shot") MainMenuState.LaunchTrickShot(null);
+		if (which == "FreeStyle") MainMenuState.LaunchFreeStyle(null);
 
+		Assert.True(Logged("Launching " + which));
 		Assert.Equal(mode, GameConfig.GetGameMode().name);
 		Assert.Same(GameConfig.GetGameMode(), RBGamePlayCOMMON.gameMode);
 		Assert.True(IsCurrent<GameRequestState>());

@@ -80,7 +80,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void TheCarouselTurnsWithADragAndSettlesOnRelease()
+	public void ASlowShortDragTurnsThePanelAndSettlesBackWhereItWas()
 	{
 		StartGame();
 		MainMenuState menu = Live<MainMenuState>();
@@ -94,29 +94,46 @@ public class MainMenuTests : GameTest
 
 		Frame(Finger(TouchPhase.Ended, 320, 0));
 		Host.RunSeconds(3);
-		float target = Field<float>(menu, "targetAngle");
-		Assert.Equal(0f, target % 120);
-		Assert.Equal(target, Field<float>(menu, "currentAngle"), 3);
+		Assert.Equal(0f, Field<float>(menu, "targetAngle"));
+		Assert.Equal(0f, Field<float>(menu, "currentAngle"), 3);
 		Assert.False(menu.subscreenTouched);
+
+		Frame(Finger(TouchPhase.Began, 300, 0), Finger(TouchPhase.Began, 100, 0));
+		Frame(Finger(TouchPhase.Moved, 345, 45), Finger(TouchPhase.Moved, 55, -45));
+		Frame(Finger(TouchPhase.Ended, 345, 0), Finger(TouchPhase.Ended, 55, 0));
+		Host.RunSeconds(1);
+		Assert.Equal(0f, Field<float>(menu, "targetAngle"));
+		Assert.Equal(0f, Field<float>(menu, "currentAngle"), 3);
 	}
 
 	[Fact]
-	public void APanelOutOfTheCamerasViewIsHiddenAndShownWhenBack()
+	public void AFlickTurnsTheCarouselAStepAndItsPanelOutOfViewAndAFlickBackReturnsIt()
 	{
 		StartGame();
-		Live<MainMenuState>().spinLayout = true;
+		MainMenuState menu = Live<MainMenuState>();
+		menu.spinLayout = true;
 		Engine.Frame();
-		Assert.True(Panel(2).activeSelf);
-		Assert.NotNull(Panel(2).GetComponent<Collider>());
+		Assert.True(Panel(1).activeSelf);
+		Assert.NotNull(Panel(1).GetComponent<Collider>());
 
-		Panel(2).transform.localPosition = new Vector3(1000, 0, 0);
-		Engine.Frame();
-		Assert.False(Panel(2).activeSelf);
-		Assert.True(Field<bool>(Panel(2).GetComponent<UISubscreen>(), "initInProgress"));
+		Drag(45);
+		Frame(Finger(TouchPhase.Ended, 345, 0));
+		Host.RunSeconds(0.3f);
+		Assert.InRange(Mathf.Repeat(Field<float>(menu, "currentAngle"), 360), 240f, 360f);
+		Host.RunSeconds(3);
+		float turned = Field<float>(menu, "targetAngle");
+		Assert.Equal(240f, turned);
+		Assert.Equal(turned, Field<float>(menu, "currentAngle"), 3);
+		Assert.False(Panel(1).activeSelf);
+		Assert.True(Field<bool>(Panel(1).GetComponent<UISubscreen>(), "initInProgress"));
 
-		Panel(2).transform.localPosition = Vector3.zero;
-		Engine.Frame();
-		Assert.True(Panel(2).activeSelf);
+		Drag(-45);
+		Frame(Finger(TouchPhase.Ended, 255, 0));
+		Host.RunSeconds(3);
+		float back = Field<float>(menu, "targetAngle");
+		Assert.Equal(0f, Mathf.Repeat(back, 360));
+		Assert.Equal(back, Field<float>(menu, "currentAngle"), 3);
+		Assert.True(Panel(1).activeSelf);
 	}
 
 	[Fact]
@@ -131,22 +148,6 @@ public class MainMenuTests : GameTest
 		Assert.Equal(0f, Field<float>(menu, "currentAngle"));
 		Engine.Frame();
 		Assert.False(menu.subscreenTouched);
-	}
-
-	[Fact]
-	public void AfterAFlickTheMenuAnswersTouchesAgain()
-	{
-		StartGame();
-		MainMenuState menu = Live<MainMenuState>();
-		menu.spinLayout = true;
-
-		Drag(40);
-		Frame(Finger(TouchPhase.Ended, 340, 0));
-		Host.RunSeconds(3);
-		float settled = Field<float>(menu, "currentAngle");
-
-		Drag(10);
-		Assert.NotEqual(settled, Field<float>(menu, "currentAngle"));
 	}
 
 	[Fact]

@@ -3,11 +3,6 @@ using Xunit;
 
 public class GameLaunchTests : GameTest
 {
-	static GameObject GameInstance()
-	{
-		return Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
-	}
-
 	[Theory]
 	[InlineData("Balcony Shot", SkyManager.GAME_MODE_INGAME_BALCONYSHOT, typeof(BalconyShot))]
 	[InlineData("Trick Shot", SkyManager.GAME_MODE_INGAME_TRICKSHOT, typeof(TrickShot))]

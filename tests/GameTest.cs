@@ -43,6 +43,12 @@ public abstract class GameTest : IDisposable
 		return UnityEngine.Object.FindObjectOfType<T>();
 	}
 
+	/// <summary>The game instance that the live game request state launched.</summary>
+	protected static GameObject GameInstance()
+	{
+		return Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
+	}
+
 	/// <summary>True when the current (top) state is a T.</summary>
 	protected static bool IsCurrent<T>() where T : GameState
 	{

@@ -50,7 +50,7 @@ public class PauseTests : GameTest
 	public void ResetLeavesOneGameAndNoPauseMenu()
 	{
 		StartBalconyShotAndPause();
-		GameObject first = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
+		GameObject first = GameInstance();
 		int parts = Object.FindObjectsOfType(typeof(BalconyShot)).Length;
 
 		Live<PauseState>().onTouchReset(null);
@@ -71,7 +71,7 @@ public class PauseTests : GameTest
 	public void LevelSelectClearsTheModeAndShowsTheMapOverTheMenu()
 	{
 		StartBalconyShotAndPause();
-		GameObject game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
+		GameObject game = GameInstance();
 
 		PauseState.OnTouchLvlSelect(null);
 
@@ -87,7 +87,7 @@ public class PauseTests : GameTest
 	public void HowToPlayClearsTheModeAndLoadsTheHowToPlayRequestInPlaceOfTheGame()
 	{
 		StartBalconyShotAndPause();
-		GameObject game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance");
+		GameObject game = GameInstance();
 
 		Live<PauseState>().onTouchHowToPlay(null);
 

@@ -18,7 +18,7 @@ public class TalkingHeadTests : GameTest
 	{
 		StartGame();
 		MainMenuState.LaunchBalconyShot(null);
-		RBGame game = Field<GameObject>(Live<GameRequestState>(), "m_GameInstance").GetComponent<RBGame>();
+		RBGame game = GameInstance().GetComponent<RBGame>();
 		ScoreManager scores = game.GetComponent<ScoreManager>();
 		if (achievementsWaiting)
 			scores.achievements.Add(new ScoreManager.AchievementInfo { name = "SkilledShooter" });

@@ -116,6 +116,8 @@ public partial class MainMenuState : GameState
 			Destroy(m_StateUIToolkitLoader);
 
 		Destroy(m_SubscreenRoot);
+		if(m_CommonResources != null)
+			Destroy(m_CommonResources);
 	}
 	#endregion
 	
@@ -421,9 +423,8 @@ public partial class MainMenuState : GameState
 	{
 		Vector3 size = m_Subscreens[0].GetSize();
 		
-		Touch touch = Input.GetTouch(0);
-		
-		if(subscreenTouched) {
+		if(subscreenTouched && Input.touchCount > 0) {
+			Touch touch = Input.GetTouch(0);
 			float theta;
 				
 			if (touch.phase == TouchPhase.Moved) {	
@@ -572,14 +573,16 @@ public partial class MainMenuState : GameState
 	
 	/// <summary>
 	/// Going to the background frees the instantiated resources and clears the "Cache" folder.
-	/// Resuming only refreshes the special event.
+	/// Resuming refreshes the special event and loads the menu resources again once they were freed
+	/// (destroyed, not still loading).
 	/// </summary>
 	public void OnApplicationPause(bool paused)
 	{
 		if ( paused == false )
 		{
 			UpdateSpecialEvent();
-			
+			if((object)m_Resources != null && m_Resources == null)
+				m_StateUIToolkitLoader.loadToolKitAsynch(GameConfig.UITOOLKIT_MENU_RESOURCE_PATH, false, onResourceLoad);
 		}
 		else
 		{
@@ -737,7 +740,7 @@ public partial class MainMenuState : GameState
 		GameObject pause = null;
 		
 		// If the pause menu asset exists directly, it is created now; otherwise it is created
-		// inside the bundle-load callback.
+		// inside the bundle-load callback, which is waited for so the pause menu gets Activate.
 		if (AssetLoader.Exists(AssetDefinitions.PAUSEMENU_PATH)) {
 			pause = (GameObject)Instantiate(AssetLoader.Instance.Load(AssetDefinitions.PAUSEMENU_PATH).main);
 			
@@ -746,7 +749,7 @@ public partial class MainMenuState : GameState
 			pause.SetActiveRecursively(true);
 		}
 		else {
-			StartCoroutine(AssetLoader.Instance.LoadAndWait(AssetDefinitions.PAUSEMENU_BUNDLE_PATH,
+			yield return StartCoroutine(AssetLoader.Instance.LoadAndWait(AssetDefinitions.PAUSEMENU_BUNDLE_PATH,
 			delegate {
 				pause = (GameObject)Instantiate(AssetLoader.Instance.Load(AssetDefinitions.PAUSEMENU_BUNDLE_PATH, AssetDefinitions.PAUSEMENU_PATH).main);
 				

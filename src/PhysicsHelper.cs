@@ -51,7 +51,7 @@ public class PhysicsHelper
 		fSpeed = Mathf.Sqrt(2f * gravity * fDistance) / (fSineLaunchAngle * fCosineLaunchAngle);
 		fSpeed = fSpeed * fAnotherSquareRootTerm;
 
-		fLaunchAngle = Mathf.Atan(fSpeed * fSineLaunchAngle * fSpeed * fCosineLaunchAngle);
+		fLaunchAngle = Mathf.Atan2(fSpeed * fSineLaunchAngle, fSpeed * fCosineLaunchAngle);
 		// Converts the angle to one measured from vertical, so its cosine is the upward part of
 		// the fire vector.
 		fLaunchAngle = 90f - fLaunchAngle * Mathf.Rad2Deg;

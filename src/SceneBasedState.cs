@@ -33,7 +33,7 @@ public class SceneBasedState : GameState
 	
 	/// <summary>
 	/// With no game mode, or a mode whose name lacks the in-game marker, an empty game object with
-	/// a SkyManager is created. Only in-game modes clone the loaded resource.
+	/// a SkyManager is created. Only in-game modes use the clone of the loaded resource as the game.
 	/// </summary>
 	public void onResourceLoad(GameObject resourceObject)
 	{
@@ -49,7 +49,7 @@ public class SceneBasedState : GameState
 			{
 				if(m_ResourceObject != null)
 				{
-				m_GameInstance = (GameObject)Instantiate(m_ResourceObject);
+				m_GameInstance = m_ResourceObject;
 				m_GameInstance.name = m_ResourceObject.name;
 				SkyManager gameMode = m_GameInstance.GetComponentInHierarchy<SkyManager>();
 				gameMode.StartGame(m_GameInstance);

@@ -43,15 +43,16 @@ public partial class SpecialEventRegisterState : GameState
 		// to set us up for fade-in and fade-out transitions. (asynchronous)
 		string version = "";
 		// Finds the last digit in the OS string, then takes the text from just after "iPhone OS "
-		// up to that digit, excluding it.
+		// up to that digit, excluding it. An OS string without "iPhone OS " leaves it empty.
 		int minor = SystemInfo.operatingSystem.LastIndexOfAny(new char[]{(char)'0', (char)'1',
 		(char)'2', (char)'3', (char)'4', (char)'5', (char)'6', (char)'7', (char)'8', (char)'9'});
 		int start = SystemInfo.operatingSystem.Substring(0, minor).LastIndexOf("iPhone OS ") + "iPhone OS ".Length;
-		version = SystemInfo.operatingSystem.Substring(start, minor - start);
+		version = SystemInfo.operatingSystem.Contains("iPhone OS ") ? SystemInfo.operatingSystem.Substring(start, minor - start) : "";
 		
 		// Only the major part before the first "." is compared. For example, "iPhone OS 5.1.1"
-		// gives "5.1.", which reduces to 5. A version with no "." makes Insert throw.
-		if(float.Parse(version.Insert(version.IndexOf("."), "%").Split('%')[0]) < 6f)
+		// gives "5.1.", which reduces to 5. An empty version shows the login; another version
+		// with no "." makes Insert throw.
+		if(version != "" && float.Parse(version.Insert(version.IndexOf("."), "%").Split('%')[0]) < 6f)
 		{
 			Debug.Log("openssl");
 			// Below version 6 the page is opened in the browser; from 6 up, the in-app login is
@@ -155,6 +156,7 @@ public partial class SpecialEventRegisterState : GameState
 				}
 			});
 		} else {
+			invisText = _uiScreen.NameFieldText;
 			invisTextField = true;
 		}
 
@@ -171,6 +173,7 @@ public partial class SpecialEventRegisterState : GameState
 				}
 			});
 		} else {
+			invisText = _uiScreen.EmailFieldText;
 			invisTextField = true;
 		}
 	}
@@ -202,16 +205,18 @@ public partial class SpecialEventRegisterState : GameState
 	}
 
 	/// <summary>
-	/// Runs every frame while the fallback field is active: it tweens the panel up 400 units and
-	/// copies this frame's typed characters into the focused field.
+	/// Runs every frame while the fallback field is active: it tweens the panel up 400 units from
+	/// where it rests (y 0) and adds this frame's typed characters to the fallback text, which goes
+	/// into the focused field.
 	/// </summary>
 	public void Update()
 	{
 		if(instance != null)
 		{
 			if(invisTextField){
-				_stateObj.TweenPosition(0.3f, new Vector3(_stateObj.transform.localPosition.x, _stateObj.transform.localPosition.y+400, _stateObj.transform.localPosition.z));
-				invisText = Input.inputString;
+				if(_stateObj.transform.localPosition.y == 0)
+					_stateObj.TweenPosition(0.3f, new Vector3(_stateObj.transform.localPosition.x, _stateObj.transform.localPosition.y+400, _stateObj.transform.localPosition.z));
+				invisText += Input.inputString;
 				switch(kbFocus){
 				case KBFocus.NONE:
 					_uiScreen.NameFieldText = "";
@@ -233,7 +238,7 @@ public partial class SpecialEventRegisterState : GameState
 	/// </summary>
 	private void OnGUI(){
 		if(invisTextField){
-			GUI.TextField(new Rect(0,0,100,40), invisText);		
+			invisText = GUI.TextField(new Rect(0,0,100,40), invisText);		
 		}
 	}
 	

@@ -68,7 +68,7 @@ public enum Context
 	}
 	public override void OnDestroy() {
 		base.OnDestroy();
-		Destroy (_uiScreen);
+		Destroy (_screenObj);
 		Destroy (m_StateUIToolkitLoader);
 	
 	}

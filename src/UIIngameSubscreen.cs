@@ -92,7 +92,7 @@ public class UIIngameSubscreen : UISubscreen
     }
 
     /// <summary>
-    /// Runs only when the alpha is below targetValue, and steps over maxFrame frames.
+    /// Runs only when the alpha is below targetValue, and steps up to it over maxFrame frames.
     /// </summary>
     IEnumerator FadeInFrom_coroutine(float targetValue)
     {
@@ -103,9 +103,9 @@ public class UIIngameSubscreen : UISubscreen
             int maxFrame = (int)(fadeInSec / Time.deltaTime);
             int frame = 0;
 
-            while (frame < maxFrame)
+            while (frame <= maxFrame)
             {
-                SetMasterAlpha(target - (delta * ((float)frame / (float)maxFrame)));
+                SetMasterAlpha(target - (delta * ((float)(maxFrame - frame) / (float)maxFrame)));
                 frame++;
                 yield return 0;
             }

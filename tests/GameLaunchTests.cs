@@ -21,6 +21,7 @@ public class GameLaunchTests : GameTest
 		Assert.False(Live<MainMenuState>().isActive);
 		SkyManager sky = GameInstance().GetComponent<SkyManager>();
 		Assert.Equal(game, sky.game == null ? null : sky.game.GetType());
+		Assert.Same(sky, Assert.Single(Object.FindObjectsOfType(typeof(SkyManager))));
 	}
 
 	[Fact]

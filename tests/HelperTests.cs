@@ -32,7 +32,7 @@ public class HelperTests : GameTest
 
 		Assert.Equal(1f, fire.magnitude, 4);
 		Assert.Equal(0.6f, fire.x / new Vector2(fire.x, fire.z).magnitude, 4);
-		Assert.True(fire.y > 0);
+		Assert.Equal(Mathf.Sin(60 * Mathf.Deg2Rad), fire.y, 4);
 		float g = -Physics.gravity.y;
 		float expected = Mathf.Sqrt(2 * g * 5) / (Mathf.Sin(60 * Mathf.Deg2Rad) * Mathf.Cos(60 * Mathf.Deg2Rad)) * Mathf.Sqrt(5 / g);
 		Assert.Equal(expected, speed, 3);

@@ -164,7 +164,7 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void GoingToTheBackgroundFreesTheResourcesAndEmptiesTheCache()
+	public void GoingToTheBackgroundFreesTheResourcesAndEmptiesTheCacheAndComingBackLoadsThemAgain()
 	{
 		StartGame();
 		string cache = Path.Combine(Application.persistentDataPath, "Cache");
@@ -177,7 +177,9 @@ public class MainMenuTests : GameTest
 		Assert.Empty(Directory.GetFiles(cache));
 
 		Engine.ApplicationPause(false);
+		Engine.Frame();
 		Assert.True(IsCurrent<MainMenuState>());
+		Assert.NotNull(Live<MainMenuState>().transform.Find("MainMenuToolkit(Clone)"));
 	}
 
 	[Fact]

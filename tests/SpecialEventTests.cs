@@ -191,12 +191,20 @@ public class SpecialEventTests : GameTest
 		try
 		{
 			SpecialEventRegisterState.OnEmailFieldTouched(null);
-			Input.inputString = "ann@example.org";
+			Input.inputString = "ann@";
+			Engine.Frame();
+			Input.inputString = "example.org";
 			Engine.Frame();
 
 			Assert.Equal("ann@example.org", Register.EmailFieldText);
-			Host.RunSeconds(0.5f);
-			Assert.True(panel.transform.localPosition.y > 0);
+			Host.RunSeconds(1);
+			Assert.Equal(400f, panel.transform.localPosition.y, 3);
+
+			SpecialEventRegisterState.OnNameFieldTouched(null);
+			Input.inputString = "Ann";
+			Engine.Frame();
+			Assert.Equal("Ann", Register.NameFieldText);
+			Assert.Equal("ann@example.org", Register.EmailFieldText);
 		}
 		finally
 		{
@@ -208,7 +216,7 @@ public class SpecialEventTests : GameTest
 		.GetField("invisTextField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
 
 	[Fact]
-	public void BelowIOS6FacebookOpensThePageAndFromIOS6TheLogin()
+	public void BelowIOS6FacebookOpensThePageAndFromIOS6OrOffAnIPhoneTheLogin()
 	{
 		OpenRegistration("ok");
 		SystemInfo.operatingSystem = "iPhone OS 5.1.1";
@@ -219,6 +227,12 @@ public class SpecialEventTests : GameTest
 		OpenRegistration("ok");
 		Assert.False(Register.transform.Find("FBLogin").gameObject.activeSelf);
 		SystemInfo.operatingSystem = "iPhone OS 7.0";
+		SpecialEventRegisterState.OnFBBtn(null);
+		Assert.True(Register.transform.Find("FBLogin").gameObject.activeSelf);
+
+		Application.platform = RuntimePlatform.Android;
+		OpenRegistration("ok");
+		SystemInfo.operatingSystem = "Android OS 4.4.2 / API-19 (KOT49H)";
 		SpecialEventRegisterState.OnFBBtn(null);
 		Assert.True(Register.transform.Find("FBLogin").gameObject.activeSelf);
 	}

@@ -74,6 +74,7 @@ public class TalkingHeadTests : GameTest
 		Host.RunSeconds(0.2f);
 
 		Assert.Null(Live<TalkingHeadState>());
+		Assert.Null(GameObject.Find("DialogBox TalkingHead"));
 		Assert.True(IsCurrent<GameRequestState>());
 	}
 

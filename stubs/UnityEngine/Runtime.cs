@@ -40,8 +40,12 @@ namespace UnityEngine
 		static Touch[] s_Touches = new Touch[0];
 		public static string inputString = "";
 		public static int touchCount { get { return s_Touches.Length; } }
-		/// <summary>As on the phone, asking for a touch that is not there gives an empty one.</summary>
-		public static Touch GetTouch(int index) { return index < s_Touches.Length ? s_Touches[index] : new Touch(); }
+		/// <summary>As in the engine, asking for a touch that is not there throws.</summary>
+		public static Touch GetTouch(int index)
+		{
+			if (index < 0 || index >= s_Touches.Length) throw new ArgumentException("Index out of bounds.");
+			return s_Touches[index];
+		}
 		public static void SetTouches(params Touch[] frameTouches) { s_Touches = frameTouches; }
 		internal static void EndFrame() { s_Touches = new Touch[0]; inputString = ""; }
 	}

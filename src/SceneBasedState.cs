@@ -50,7 +50,6 @@ public class SceneBasedState : GameState
 				if(m_ResourceObject != null)
 				{
 				m_GameInstance = m_ResourceObject;
-				m_GameInstance.name = m_ResourceObject.name;
 				SkyManager gameMode = m_GameInstance.GetComponentInHierarchy<SkyManager>();
 				gameMode.StartGame(m_GameInstance);
 				}

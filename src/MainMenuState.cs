@@ -175,7 +175,7 @@ public partial class MainMenuState : GameState
 			m_SubscreenPanels[i] = subscreenRoot.subscreenRoot.transform.FindChild("Panel" + (i + 1)).gameObject;
 				
 			// Angles are just the index values 0, 1, 2 and 3.
-			m_SubscreenAngles[i] = (float)i;
+			m_SubscreenAngles[i] = i;
 			
 			m_SubscreenLoaded[i] = false;
 			// Every panel starts hidden and not loaded, so culling ignores it until it is marked

@@ -44,8 +44,8 @@ public partial class SpecialEventRegisterState : GameState
 		string version = "";
 		// Finds the last digit in the OS string, then takes the text from just after "iPhone OS "
 		// up to that digit, excluding it. An OS string without "iPhone OS " leaves it empty.
-		int minor = SystemInfo.operatingSystem.LastIndexOfAny(new char[]{(char)'0', (char)'1',
-		(char)'2', (char)'3', (char)'4', (char)'5', (char)'6', (char)'7', (char)'8', (char)'9'});
+		int minor = SystemInfo.operatingSystem.LastIndexOfAny(new char[]{'0', '1',
+		'2', '3', '4', '5', '6', '7', '8', '9'});
 		int start = SystemInfo.operatingSystem.Substring(0, minor).LastIndexOf("iPhone OS ") + "iPhone OS ".Length;
 		version = SystemInfo.operatingSystem.Contains("iPhone OS ") ? SystemInfo.operatingSystem.Substring(start, minor - start) : "";
 		

@@ -124,12 +124,12 @@ public class StorePurchaseState : GameState
 	/// </summary>
 	private static void ListenToStore(bool listen)
 	{
-		RBPlatformIAP.fireTransactionBuying = listen ? RBPlatformIAP_fireTransactionBuying : (System.Action)null;
-		RBPlatformIAP.fireTransactionCancelled = listen ? RBPlatformIAP_fireTransactionCancelled : (System.Action)null;
-		RBPlatformIAP.fireTransactionComplete = listen ? RBPlatformIAP_fireTransactionComplete : (System.Action)null;
-		RBPlatformIAP.fireTransactionUnlockFailed = listen ? RBPlatformIAP_fireTransactionUnlockFailed : (System.Action<string>)null;
-		RBPlatformIAP.fireRestoringPurchases = listen ? RBPlatformIAP_fireRestoringPurchases : (System.Action)null;
-		RBPlatformIAP.fireProductsUpdated = listen ? RBPlatformIAP_fireProductsUpdated : (System.Action)null;
+		RBPlatformIAP.fireTransactionBuying = listen ? RBPlatformIAP_fireTransactionBuying : null;
+		RBPlatformIAP.fireTransactionCancelled = listen ? RBPlatformIAP_fireTransactionCancelled : null;
+		RBPlatformIAP.fireTransactionComplete = listen ? RBPlatformIAP_fireTransactionComplete : null;
+		RBPlatformIAP.fireTransactionUnlockFailed = listen ? RBPlatformIAP_fireTransactionUnlockFailed : null;
+		RBPlatformIAP.fireRestoringPurchases = listen ? RBPlatformIAP_fireRestoringPurchases : null;
+		RBPlatformIAP.fireProductsUpdated = listen ? RBPlatformIAP_fireProductsUpdated : null;
 	}
 	
 	// platform methods

@@ -74,16 +74,15 @@ public class UIIngameSubscreen : UISubscreen
     /// </summary>
     IEnumerator FadeOutTO_coroutine(float targetValue)
     {
-        float target = targetValue;
-        if (_masterAlpha > target)
+        if (_masterAlpha > targetValue)
         {
-            float delta = _masterAlpha - target;
+            float delta = _masterAlpha - targetValue;
             int maxFrame = (int)(fadeOutSec / Time.deltaTime);
             int frame = maxFrame;
 
             while (frame >= 0)
             {
-                SetMasterAlpha(target + (delta * ((float)frame / (float)maxFrame)));
+                SetMasterAlpha(targetValue + (delta * (frame / (float)maxFrame)));
                 frame--;
                 yield return 0;
             }
@@ -96,16 +95,15 @@ public class UIIngameSubscreen : UISubscreen
     /// </summary>
     IEnumerator FadeInFrom_coroutine(float targetValue)
     {
-        float target = targetValue;
-        if (_masterAlpha < target)
+        if (_masterAlpha < targetValue)
         {
-            float delta = target - _masterAlpha;
+            float delta = targetValue - _masterAlpha;
             int maxFrame = (int)(fadeInSec / Time.deltaTime);
             int frame = 0;
 
             while (frame <= maxFrame)
             {
-                SetMasterAlpha(target - (delta * ((float)(maxFrame - frame) / (float)maxFrame)));
+                SetMasterAlpha(targetValue - (delta * ((maxFrame - frame) / (float)maxFrame)));
                 frame++;
                 yield return 0;
             }

@@ -147,7 +147,7 @@ public class BalconyShot : RBStateBasedGame
 	/// <summary>
 	/// The smallest positive float, so the value is just above zero but not zero.
 	/// </summary>
-	private float m_ExitGameTime = 1.401298E-45f;
+	private float m_ExitGameTime = float.Epsilon;
 
 	/// <summary>
 	/// The values last shown on the HUD, used to tell when the text needs updating.

@@ -5,9 +5,6 @@ using UnityEngine;
 /// </summary>
 public class AnimatedSkybox : MonoBehaviour
 {
-	/// <summary>
-	/// Read by no shown code.
-	/// </summary>
 	private float m_RotationRate;
 	// Use this for initialization
 	void Start ()

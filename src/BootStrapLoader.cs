@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Component with empty Awake and Start hooks.
+/// Sits in the first scene; its Start opens the main menu.
 /// </summary>
 public class BootStrapLoader : MonoBehaviour
 {

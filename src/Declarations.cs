@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// Types the game names that no job reaches.
+// Types the game names whose scripts are not among these: declarations only.
 
 public class PluginManager
 {

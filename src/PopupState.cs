@@ -50,7 +50,8 @@ public partial class PopupState : GameState
 	}
 	
 	/// <summary>
-	/// Empty by default; popup variants override these to handle the two buttons.
+	/// Close the popup and run its yes or no action; popup variants override these to handle the
+	/// two buttons.
 	/// </summary>
 	public virtual void onTouchButton1(UIButton sender) {
 		Answer(m_OnYes);

@@ -3,7 +3,8 @@ using Zenmetor.Localization;
 using SDK;
 
 /// <summary>
-/// Registration screen for special events; it adds nothing to the in-game subscreen.
+/// Registration screen for special events: the name and email fields, the error message and the
+/// Facebook login.
 /// </summary>
 public class UISpecialEventRegisterScreen : UIIngameSubscreen
 {
